@@ -70,12 +70,7 @@ namespace HopNotes.Components
 
         protected override void OnClick(EventArgs e)
         {
-            DialogResult = System.Windows.Forms.DialogResult.OK;
-            if (this.FindForm() != null)
-            {
-                this.FindForm().DialogResult =
-                    DialogResult;
-            }
+            base.OnClick(e);
         }
 
         private int getHeight()

@@ -296,6 +296,7 @@ namespace HopNotes
                     RichTextBox _rtx =
                         MainForm.FindRTXFromDiaryPage(
                         MainForm.OpenDiary(_currentItem.Name, true));
+                    if (_currentItem.SubItems.Count < 2 || _currentItem.SubItems[1].Text == "") return;
                     // The position column holds a 1-based offset. SelectionStart is 0-based, so
                     // "15" becomes 14.
                     _rtx.SelectionStart =
@@ -321,6 +322,7 @@ namespace HopNotes
                     RichTextBox _rtx =
                         MainForm.FindRTXFromTaskPage(MainForm.OpenTask(
                         _currentItem.Name, true));
+                    if (_currentItem.SubItems.Count < 2 || _currentItem.SubItems[1].Text == "") return;
                     _rtx.SelectionStart =
                         Convert.ToInt32(_currentItem.SubItems[1].Text) - 1;
                     _rtx.SelectionLength = _replaceLen;
@@ -346,6 +348,7 @@ namespace HopNotes
                     // Nothing is highlighted when the document does not open.
                     if (_tabPage == null) return;
                     RichTextBox _rtx = MainForm.FindRTXFromDocPage(_tabPage);
+                    if (_currentItem.SubItems.Count < 2 || _currentItem.SubItems[1].Text == "") return;
                     _rtx.SelectionStart =
                         Convert.ToInt32(_currentItem.SubItems[1].Text) - 1;
                     _rtx.SelectionLength = _replaceLen;

@@ -13,6 +13,7 @@ namespace HopNotes.Tests
             {
                 var button = new FlatButton();
                 form.Controls.Add(button);
+                form.Show();
                 bool clicked = false;
                 button.Click += (s, e) => { clicked = true; form.DialogResult = DialogResult.Yes; };
                 button.PerformClick();

@@ -27,6 +27,8 @@ namespace HopNotes.Dao
                 "delete from REMINDERS_TIME",
                 "delete from REMINDERS_DATETIME",
                 "delete from REMINDERS",
+                "delete from REMINDERS_HISTORY",
+                "delete from REMINDERS_TMP",
                 "delete from TASK_GROUP",
                 "delete from TASK_DIARY",
                 "delete from TASK"

@@ -79,7 +79,8 @@ namespace HopNotes.Utils
         }
 
         /// <summary>
-        /// The path and password are saved only after Open succeeds. A wrong key can still let Open
+        /// The connection, path and password become current only when the check passes; a failed
+        /// connection is closed and the previous one stays. A wrong key can still let Open
         /// pass, so the SQLITE_MASTER query is what actually shows whether the key fits.
         /// </summary>
         private static bool CheckConnection(string dbPath, string pwd)
@@ -90,24 +91,20 @@ namespace HopNotes.Utils
             sb.DataSource = dbPath;
             sb = processPassword(sb, pwd);
             ConnectionString = sb.ToString();
+            SQLiteConnection conn;
             try
             {
-                Connection = new SQLiteConnection(ConnectionString);
-                Connection.Open();
-
-                _dbPath = dbPath;
-                _dbPwd = pwd;
+                conn = new SQLiteConnection(ConnectionString);
+                conn.Open();
             }
             catch (Exception ex)
             {
                 System.Windows.Forms.MessageBox.Show(ex.Message);
                 return false;
             }
-            // A connection that failed on the check query stays open in the static field and is
-            // not closed.
-            if (Connection.State != ConnectionState.Open) return false;
+            if (conn.State != ConnectionState.Open) return false;
 
-            using (SQLiteCommand cmd = Connection.CreateCommand())
+            using (SQLiteCommand cmd = conn.CreateCommand())
             {
                 try
                 {
@@ -118,10 +115,14 @@ namespace HopNotes.Utils
                 {
                     //上面只是判断连接是否ok
                     //不提示文件错误
+                    conn.Close();
                     return false;
                 }
             }
 
+            Connection = conn;
+            _dbPath = dbPath;
+            _dbPwd = pwd;
             return true;
         }
 

@@ -1,0 +1,59 @@
+using System;
+using System.Drawing;
+using System.Text;
+using System.Windows.Forms;
+
+namespace HopNotes.Utils
+{
+    public class CommonUtil
+    {
+        /// <summary>
+        /// 32 lower-case hex digits without hyphens, the length of the ID columns.
+        /// </summary>
+        public static string NewGuid()
+        {
+            return Guid.NewGuid().ToString("N");
+        }
+
+        /// <summary>
+        /// Takes "R,G,B", for example "255,0,0", or a colour name such as "Red" or a system colour
+        /// such as "WindowText".
+        /// </summary>
+        public static Color ParseColor(string color)
+        {
+            if (color.IndexOf(",") > 0)
+            {
+                string[] rgb = color.Split(',');
+                return Color.FromArgb(int.Parse(rgb[0]), int.Parse(rgb[1]), int.Parse(rgb[2]));
+            }
+            return Color.FromName(color);
+        }
+
+        /// <summary>
+        /// Controls that do not set a font of their own take the form's font.
+        /// </summary>
+        public static void SetFormStyle(Form form, string fontName, float fontSize)
+        {
+            form.Font = new Font(fontName, fontSize);
+        }
+
+        /// <summary>
+        /// Bodies are RTF text stored as bytes of Encoding.Default.
+        /// </summary>
+        public static void FillRichText(RichTextBox rtb, byte[] data)
+        {
+            rtb.Rtf = Encoding.Default.GetString(data);
+        }
+
+        /// <summary>
+        /// Replaces the target's nodes with copies of the source's, children, names and texts
+        /// included.
+        /// </summary>
+        public static void CloneTreeView(TreeView source, TreeView target)
+        {
+            target.Nodes.Clear();
+            foreach (TreeNode node in source.Nodes)
+                target.Nodes.Add((TreeNode)node.Clone());
+        }
+    }
+}

@@ -2,7 +2,7 @@ using System;
 using System.Drawing;
 using System.Windows.Forms;
 
-using HopNotes.Helper;
+using static HopNotes.Shell;
 
 namespace HopNotes.Components
 {

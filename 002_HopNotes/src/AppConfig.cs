@@ -198,8 +198,9 @@ namespace HopNotes
 
             Tools.Reminders.SetDisable( false, false );
 
-            // 重设几个自定义图标
-            root.SelectSingleNode( "Tools/Icons" ).RemoveAll();
+            // 重设几个自定义图标: only the custom ones (ids above 10) go; the built-in ones and "used" stay.
+            XmlNodeList customIcons = root.SelectNodes( "Tools/Icons/Icon[@idx > 10]" );
+            for ( int i=customIcons.Count-1; i>=0; i-- ) customIcons[i].ParentNode.RemoveChild( customIcons[i] );
 
             Save();
         }

@@ -3,8 +3,7 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
-using HopNotes.Configuration;
-using HopNotes.Dialogs;
+using HopNotes;
 using HopNotes.Components;
 using HopNotes.Utils;
 

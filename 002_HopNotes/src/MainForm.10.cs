@@ -9,7 +9,7 @@ using System.Windows.Forms;
 using HopNotes.Components;
 using HopNotes.Dao;
 using HopNotes.Model;
-using HopNotes.Shell;
+using static HopNotes.Shell;
 using HopNotes.Utils;
 
 

@@ -13,12 +13,12 @@ using System.ComponentModel;
 using System.Windows.Forms;
 using System.Web;
 using System.Management;
-using HopNotes.Shell;
+using static HopNotes.Shell;
 using HopNotes.Dao;
 using HopNotes.Model;
 using HopNotes.Utils;
 using HopNotes.Components;
-using HopNotes.Preference;
+using HopNotes;
 using Newtonsoft.Json.Linq;
 using Ionic.Zip;
 

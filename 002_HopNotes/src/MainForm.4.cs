@@ -16,7 +16,7 @@ using Newtonsoft.Json.Linq;
 using HopNotes.Common;
 using HopNotes.Utils;
 using HopNotes.Dao;
-using HopNotes.Shell;
+using static HopNotes.Shell;
 using HopNotes.Properties;
 
 namespace HopNotes

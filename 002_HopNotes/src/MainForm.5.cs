@@ -671,6 +671,7 @@ namespace HopNotes
 				if (popupRemindersForm == null || popupRemindersForm.IsDisposed)
 				{ 
 					popupRemindersForm = new PopupRemindersForm();
+					popupRemindersForm.mainForm = this;
 				}
 				if (!popupRemindersForm.Visible) popupRemindersForm.Show();
 				
@@ -708,11 +709,13 @@ namespace HopNotes
 			if (popupRemindersForm == null)
 			{
 				popupRemindersForm = new PopupRemindersForm();
+				popupRemindersForm.mainForm = this;
 			}
 			
 			// The context must be captured on the UI thread before the clock starts, or OnAlarm
 			// would post to a null context.
 			mainThreadSynContext = SynchronizationContext.Current;
+			if (alarmClock != null) alarmClock.Stop();
 			alarmClock = new AlarmClock(arrPopupReminderVOs);
 			alarmClock.OnAlarm+=new AlarmClock.AlarmEventHandler(OnAlarm);
 			alarmClock.Start();

@@ -12,8 +12,7 @@ using HopNotes.Components;
 using HopNotes.Model;
 using HopNotes.Utils;
 using HopNotes.Dao;
-using HopNotes.Shell;
-using Hnlib.Util;
+using static HopNotes.Shell;
 
 namespace HopNotes
 {

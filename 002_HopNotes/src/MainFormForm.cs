@@ -755,7 +755,7 @@ namespace HopNotes
             // on the same selected tab.
             if (tabCtrlDiary.SelectedTab.Text.EndsWith(" *"))
             {
-                if (MessageBox.Show(Shell.UI_String.MSG_CONFIRM_DIARY_CHANGED_SAVE, AppInfo.AssemblyTitle, MessageBoxButtons.YesNo) == DialogResult.Yes)
+                if (MessageBox.Show(String.Format(Shell.UI_String.MSG_CONFIRM_DIARY_CHANGED_SAVE, tabCtrlDiary.SelectedTab.Text.Substring(0, tabCtrlDiary.SelectedTab.Text.Length - 2)), AppInfo.AssemblyTitle, MessageBoxButtons.YesNo) == DialogResult.Yes)
                     this.MI_SaveDiary_Click(sender, e);
             }
             tabCtrlDiary.Controls.Remove(tabCtrlDiary.SelectedTab);

@@ -1,10 +1,9 @@
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
-using AppConfig = HopNotes.Config.AppConfig;
+using AppConfig = HopNotes.AppConfig;
 using HopNotes.Components;
 using HopNotes.Utils;
-using Shell = HopNotes.Components.Shell;
 
 namespace HopNotes
 {

@@ -3,9 +3,8 @@ using System.Drawing;
 using System.Windows.Forms;
 using HopNotes.Exceptions;
 using HopNotes.Dao;
-using AppConfig = HopNotes.Config.AppConfig;
+using AppConfig = HopNotes.AppConfig;
 using HopNotes.Components;
-using Shell = HopNotes.Components.Shell;
 using static HopNotes.Dao.CatalogDao;
 using HopNotes.Utils;
 
@@ -58,7 +57,7 @@ namespace HopNotes
         {
             if (txtTitle.Text.Trim() == "")
             {
-                MessageBox.Show(this, Shell.UI_String.MSG_INFO_NEWCATALOG_TITLE_NOT_EMPTY, Info.AppInfo.AssemblyTitle);
+                MessageBox.Show(this, Shell.UI_String.MSG_INFO_NEWCATALOG_TITLE_NOT_EMPTY, AppInfo.AssemblyTitle);
                 return;
             }
 
@@ -75,7 +74,7 @@ namespace HopNotes
             }
             catch (UserException ex)
             {
-                MessageBox.Show(this, ex.Message, Info.AppInfo.AssemblyTitle);
+                MessageBox.Show(this, ex.Message, AppInfo.AssemblyTitle);
                 return;
             }
             DialogResult = DialogResult.Yes;

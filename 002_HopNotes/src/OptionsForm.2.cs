@@ -5,7 +5,7 @@ using HopNotes;
 using HopNotes.Dao;
 using HopNotes.Utils;
 using HopNotes.Exceptions;
-using Shell;
+using static HopNotes.Shell;
 
 namespace HopNotes
 {

@@ -7,9 +7,9 @@ namespace HopNotes
 	using System.Windows.Forms;
 	using System.Data;
 
-	using HopNotes.Env;
+	using static HopNotes.Shell;
 	using HopNotes.Utils;
-	using HopNotes.Objects;
+	using HopNotes.Model;
 	using HopNotes.Dao;
 	using HopNotes.Components;
 

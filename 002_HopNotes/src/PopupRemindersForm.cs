@@ -2,9 +2,9 @@ using System;
 using System.Data;
 using System.Windows.Forms;
 using System.Runtime.InteropServices;
-using Hnlib;
+using HopNotes;
 
-using HopNotes.Shell;
+using static HopNotes.Shell;
 using HopNotes.Utils;
 using HopNotes.Model;
 using HopNotes.Dao;

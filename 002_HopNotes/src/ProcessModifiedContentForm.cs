@@ -1,6 +1,6 @@
 using System;
 using System.Windows.Forms;
-using Hnlib.DataModel;
+using HopNotes.Model;
 using HopNotes.Components;
 
 namespace HopNotes

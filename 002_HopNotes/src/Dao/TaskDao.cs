@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Data.SQLite;
 using System.Data;
-using Shell;
+using static HopNotes.Shell;
 using System.Windows.Forms;
 using System.IO;
 using HopNotes.Utils;

@@ -3,7 +3,7 @@ using System.IO;
 using Microsoft.Win32;
 
 using HopNotes.Exceptions;
-using Shell;
+using static HopNotes.Shell;
 
 namespace HopNotes.Utils
 {

@@ -5,7 +5,7 @@ using System.Data.SQLite;
 using System.Data;
 
 using HopNotes.Exceptions;
-using Shell;
+using static HopNotes.Shell;
 
 namespace HopNotes.Utils
 {

@@ -3,6 +3,7 @@ using System.Data;
 using System.Threading;
 using System.Windows.Forms;
 using System.Collections.Generic;
+using System.Linq;
 using System.ComponentModel;
 using System.Diagnostics;
 using System.Drawing;
@@ -559,7 +560,7 @@ namespace HopNotes
 			
 			//restore the document
 			TabPage tp_active = null;//tabPageDocList
-			KeyValuePair<string, bool>[] documentTabPages = AppConfig.DocumentList.GetDocumentTabPages();
+			KeyValuePair<string, bool>[] documentTabPages = AppConfig.DocumentList.GetDocumentTabPages().ToArray();
 			foreach(KeyValuePair<string, bool> kv in documentTabPages) {
 				// The list tab entry only records whether it was the selected one; every other key
 				// is a document to reopen.
@@ -584,7 +585,7 @@ namespace HopNotes
 			
 			//restore task tab page
 			tp_active = null;//tabPageTaskList
-			Array arr = AppConfig.TaskList.GetTaskTabPages();
+			Array arr = AppConfig.TaskList.GetTaskTabPages().ToArray();
 			foreach(KeyValuePair<string, bool> kv in arr) {
 				if(kv.Key=="tabPageTaskList") {
 					if(kv.Value) tp_active = tabPageTaskList;

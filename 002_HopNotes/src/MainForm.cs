@@ -29,12 +29,16 @@ namespace HopNotes
         [DllImport("user32.dll")]
         private static extern bool ShowWindow(IntPtr hWnd, int nCmdShow);
         /// <summary>
-        /// Returns the handle of the control that has keyboard focus in the calling thread's
-        /// message queue, or IntPtr.Zero when that thread has none. The result is only meaningful
-        /// when called on the UI thread.
+        /// Returns the handle of the innermost active control of this window, or IntPtr.Zero when
+        /// it has none. Followed through the controls themselves, as user32 is not there under Mono.
         /// </summary>
-        [DllImport("user32.dll", CharSet = CharSet.Auto)]
-        internal static extern IntPtr GetFocus();
+        internal IntPtr GetFocus()
+        {
+            Control ctrl = this;
+            while (ctrl is ContainerControl && ((ContainerControl)ctrl).ActiveControl != null)
+                ctrl = ((ContainerControl)ctrl).ActiveControl;
+            return ctrl == this ? IntPtr.Zero : ctrl.Handle;
+        }
 
 
         /// <summary>

@@ -32,10 +32,10 @@ namespace HopNotes
 
             // icons
             ImageList helpericonlist = Shell.UserIcons.GetImageList();
-            IL_16.Images.Add(helpericonlist.Images[Shell.UserIcons.KEY_DOC_ROOT_CATALOG]);
-            IL_16.Images.Add(helpericonlist.Images[Shell.UserIcons.KEY_DOC_CHILD_CATALOG]);
-            IL_16.Images.Add(helpericonlist.Images[Shell.UserIcons.KEY_TASK_ROOT_CATALOG]);
-            IL_16.Images.Add(helpericonlist.Images[Shell.UserIcons.KEY_TASK_CHILD_CATALOG]);
+            IL_16.Images.Add(Shell.UserIcons.KEY_DOC_ROOT_CATALOG.ToString(), helpericonlist.Images[Shell.UserIcons.KEY_DOC_ROOT_CATALOG]);
+            IL_16.Images.Add(Shell.UserIcons.KEY_DOC_CHILD_CATALOG.ToString(), helpericonlist.Images[Shell.UserIcons.KEY_DOC_CHILD_CATALOG]);
+            IL_16.Images.Add(Shell.UserIcons.KEY_TASK_ROOT_CATALOG.ToString(), helpericonlist.Images[Shell.UserIcons.KEY_TASK_ROOT_CATALOG]);
+            IL_16.Images.Add(Shell.UserIcons.KEY_TASK_CHILD_CATALOG.ToString(), helpericonlist.Images[Shell.UserIcons.KEY_TASK_CHILD_CATALOG]);
         }
 
         private TreeNode CreateDocCatalogNode(String title, String id) 

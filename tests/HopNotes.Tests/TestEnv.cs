@@ -2,6 +2,7 @@ using System;
 using System.Diagnostics;
 using System.IO;
 using System.Reflection;
+using HopNotes.Utils;
 
 namespace HopNotes.Tests
 {
@@ -35,8 +36,29 @@ namespace HopNotes.Tests
                 SetAppConfigPath("TempDir", Path.Combine(dir, "temp"));
                 SetAppConfigPath("DefaultHdb", Path.Combine(dir, "default.hdb"));
                 if (!AppConfig.Init()) throw new InvalidOperationException("AppConfig.Init failed on " + config);
+                // Shell.Init ends with the trial check, which a setup date of today passes.
+                SetSetupDate(DateTime.Now);
                 TempDir = dir;
             }
+        }
+
+        /// <summary>
+        /// Puts the shipped settings back in place of the test copy and loads them.
+        /// </summary>
+        public static void RestoreShippedConfig()
+        {
+            File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "config"), Path.Combine(TempDir, "config"), true);
+            if (!AppConfig.Init()) throw new InvalidOperationException("AppConfig.Init failed on the shipped settings");
+        }
+
+        /// <summary>
+        /// Stores a setup date the way the first start after -init stores it: the stamp -init
+        /// writes, encrypted with the key -init uses.
+        /// </summary>
+        public static void SetSetupDate(DateTime setupDate)
+        {
+            RegistryUtil.InitSetupDate(AppInfo.AssemblyFileVersion,
+                AESUtil.Encrypt(string.Format("{0:yyyy-MM-dd HH:mm:ss.fff}", setupDate), "AES_KEY_PLACEHOLDER"));
         }
 
         private static void SetAppConfigPath(string field, string path)

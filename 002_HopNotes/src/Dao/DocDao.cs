@@ -171,7 +171,6 @@ namespace HopNotes.Dao
         {
             DataTable dt = SQLiteHelper.GetDataTable("select ID,TITLE,DATA from DOCUMENT where CRMD=0 and ifnull(KEY,'')='' order by CRDT");
             RichTextBox rtb = new RichTextBox();
-            bool FinishSearch = false;
             int rst = 0;
             if (dt.Rows.Count > 0)
             {
@@ -181,20 +180,25 @@ namespace HopNotes.Dao
                     int cnt = 0;
                     if (row["DATA"].Equals(DBNull.Value)) continue;
                     CommonUtil.FillRichText(rtb, (byte[])row["DATA"]);
-                    FinishSearch = false;
-                    while (!FinishSearch && rtb.Find(text, rtb.SelectionStart + rtb.SelectionLength, rtbf) != -1)
+                    // The search goes on from the position Find returns, not from the selection:
+                    // under Mono, Find does not select and loading RTF leaves the caret at the end.
+                    // It goes on after the match or its replacement, so a replacement that
+                    // contains the search text is not matched again.
+                    int start = 0;
+                    int pos;
+                    while (start < rtb.TextLength && (pos = rtb.Find(text, start, rtbf)) != -1)
                     {
                         rst++; cnt++;
                         ListViewItem item = lv.Items.Add((string)row["TITLE"]);
                         item.Name = (string)row["ID"];
-                        item.SubItems.Add(Convert.ToString(rtb.SelectionStart + 1));
+                        item.SubItems.Add(Convert.ToString(pos + 1));
+                        rtb.Select(pos, text.Length);
                         if (replacement != null)
                         {
                             rtb.SelectedText = replacement;
                             item.SubItems.Add(UI_String.LBL_FIND_FORM_REPLACEMENT);
                         }
-                        if (rtb.SelectionStart + rtb.SelectionLength == rtb.TextLength)
-                            FinishSearch = true;
+                        start = pos + (replacement != null ? replacement.Length : text.Length);
                     }
                     // Only a document with hits is written back, and only when replacing.
                     if (cnt > 0 && replacement != null)

@@ -82,8 +82,8 @@ namespace HopNotes
         {
             if (StartupToSystemTray)
             {
-                MM_Tools_SystemTray_Click(sender, e);
-                this.Opacity = 1;
+                // Hidden once Load has returned: a form hidden inside its own Load is shown after it.
+                BeginInvoke((MethodInvoker)delegate { MM_Tools_SystemTray_Click(sender, e); this.Opacity = 1; });
             }
             // 启动默认的树型目录视图
             string dv = AppConfig.UI.GetDefaultView();

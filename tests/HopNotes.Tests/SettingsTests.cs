@@ -39,7 +39,7 @@ namespace HopNotes.Tests
             Assert.Equal(new[] { AppConfig.DefaultHdb, "" }, AppConfig.DB.GetDBPath());
             Assert.False(AppConfig.DB.GetStartPassword());
             Assert.Equal(10, AppConfig.Tools.Icons.GetIconsUsed());
-            Assert.Equal(new[] { "0", "1", "2", "3", "4", "5", "6", "7", "8", "9", "10" }, new ArrayList(AppConfig.Tools.Icons.GetIconList().Keys).ToArray());
+            Assert.Equal(new[] { "0", "1", "2", "3", "4", "5", "6", "7", "8", "9", "10" }, AppConfig.Tools.Icons.GetIconList().Keys);
             Assert.Equal(new[] { "MDDT,DESC,S", "TITLE,AESC,D", "CRDT,DESC,D" }, AppConfig.DocumentList.GetSort());
         }
 
@@ -145,8 +145,10 @@ namespace HopNotes.Tests
                     }
                     else if (!clicked && form.Visible)
                     {
+                        // Clicked after this tick returns: a tick does not come again while its
+                        // handler waits on the message box.
                         clicked = true;
-                        form.btnRegister.PerformClick();
+                        form.BeginInvoke((MethodInvoker)(() => form.btnRegister.PerformClick()));
                     }
                     else if (shown != null || ++ticks > 100)
                         form.Close();

@@ -347,6 +347,7 @@ namespace HopNotes.Utils
                     else
                         Connection.ChangePassword("");
                 }
+                _dbPwd = pwd;
             }
             catch
             {

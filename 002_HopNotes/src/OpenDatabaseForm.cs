@@ -10,9 +10,9 @@ namespace HopNotes
     public partial class OpenDatabaseForm : Form
     {
         /// <summary>
-        /// True while no note database is in use yet (the start password, or a database that failed
-        /// to open). The switch command sets it to false, and the database that is already open is
-        /// then refused.
+        /// False (File > Open note database) refuses the database that is already open. The start
+        /// password and a database that failed to open leave it true, and the recent-database list
+        /// makes that check itself.
         /// </summary>
         public bool NewLogin = true;
 

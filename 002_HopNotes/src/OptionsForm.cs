@@ -245,7 +245,7 @@ namespace HopNotes
 			//
 			// Init Icons
 			//
-			ImageList imgList_UserIcons = Shell.UserIcons.GetImageList();
+			ImageList imgList_UserIcons = imageList = Shell.UserIcons.GetImageList();
 			// Each icon key is used both as the item text and as its ImageKey. An item shows its
 			// image only if the user image list holds an image under the same key.
 			Dictionary<string, string> htbIconList = AppConfig.Tools.Icons.GetIconList();

@@ -1,0 +1,81 @@
+using System;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using HopNotes.Components;
+using HopNotes.Utils;
+using Xunit;
+
+namespace HopNotes.Tests
+{
+    [Collection("Database")]
+    public class MainWindowTests
+    {
+        /// <summary>
+        /// Runs `HopNotes.exe -init` and then starts the main window, as an install and the first start do.
+        /// </summary>
+        internal static MainForm StartAfterInit()
+        {
+            TestEnv.Init();
+            typeof(AppInfo).Assembly.GetType("HopNotes.Program").GetMethod("Main", BindingFlags.Static | BindingFlags.NonPublic)
+                .Invoke(null, new object[] { new[] { "-init" } });
+            var form = new MainForm(false);
+            form.Show();
+            Application.DoEvents();
+            return form;
+        }
+
+        internal static T Get<T>(MainForm form, string name)
+        {
+            return (T)typeof(MainForm).GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(form);
+        }
+
+        [Fact]
+        public void TheFirstStartSetsUpTheDefaultDatabaseAndShowsTheDemoData()
+        {
+            using (var form = StartAfterInit())
+            {
+                Assert.Equal("", OSUtil.GetIniString("INIT", "SD", AppConfig.CacheIniPath));
+                Assert.Equal(AppConfig.DefaultHdb, SQLiteHelper.GetDBPath());
+                Assert.Single(Get<TreeView>(form, "TVDocCatalog").Nodes);
+                Assert.Single(Get<TreeView>(form, "TVTaskCatalog").Nodes);
+
+                Get<ToolStripMenuItem>(form, "MainMI_DocumentView").PerformClick();
+                Assert.Single(Get<DataGridView>(form, "dgDoc").Rows);
+                Get<ToolStripMenuItem>(form, "MainMI_TaskView").PerformClick();
+                Assert.Equal(1, Get<TabControl>(form, "tabCtrlLeft").SelectedIndex);
+                Assert.Single(Get<DataGridView>(form, "dgTask").Rows);
+            }
+        }
+
+        [Fact]
+        public void MenuItemsReachTheirResultThroughTheWindow()
+        {
+            using (var form = StartAfterInit())
+            {
+                string docId = SQLiteHelper.GetDataTable("select ID from DOCUMENT").Rows[0]["ID"].ToString();
+                TabPage page = form.OpenDoc(docId, true);
+                var editor = AllControls(page).OfType<RichTextBoxEx>().First();
+                editor.Text = "abc";
+                form.ActiveControl = editor;
+                editor.Select(0, 3);
+                Get<ToolStripMenuItem>(form, "MainMI_Base64Encode").PerformClick();
+                Assert.Equal(StrUtil.BASE64Encode("abc"), editor.Text);
+
+                Get<ToolStripMenuItem>(form, "MainMI_SaveContent").PerformClick();
+                var content = new RichTextBox();
+                CommonUtil.FillRichText(content, (byte[])new Dao.DocDao().GetDocByID(docId)["DATA"]);
+                Assert.Equal(StrUtil.BASE64Encode("abc"), content.Text);
+            }
+        }
+
+        private static System.Collections.Generic.IEnumerable<Control> AllControls(Control parent)
+        {
+            foreach (Control c in parent.Controls)
+            {
+                yield return c;
+                foreach (Control d in AllControls(c)) yield return d;
+            }
+        }
+    }
+}

@@ -286,6 +286,18 @@ namespace HopNotes.Tests
         }
 
         [Fact]
+        public void TaskAndDiaryContentSearchFindsEveryHitAndReplacesIt()
+        {
+            NewSeededDatabase();
+            ListView lv = new ListView();
+
+            Assert.Equal(1, new TaskDao().FindByContent("task", RichTextBoxFinds.None, lv, "job"));
+            Assert.Equal("20", lv.Items[0].SubItems[1].Text);
+            Assert.Equal(0, new TaskDao().FindByContent("task", RichTextBoxFinds.None, lv, null));
+            Assert.Equal(1, new DiaryDao().FindByContent("job", RichTextBoxFinds.None, lv, null));
+        }
+
+        [Fact]
         public void TitleSearchListsHitsWithAnEmptyPositionAndRenamesThem()
         {
             NewSeededDatabase();

@@ -146,7 +146,7 @@ namespace HopNotes.Dao
                         isLast = false;
                         // Each search starts right after the last match or the replacement text,
                         // so a replacement that contains the search text is not matched again.
-                        while (!isLast && rtb.Find(text, rtb.SelectionStart + rtb.SelectionLength, rtbf) != -1)
+                        while (!isLast && CommonUtil.FindAndSelect(rtb, text, rtb.SelectionStart + rtb.SelectionLength, rtbf) != -1)
                         {
                             count++;
                             isReplace++;

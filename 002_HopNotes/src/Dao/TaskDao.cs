@@ -288,7 +288,7 @@ namespace HopNotes.Dao
                         // Each search starts just past the current selection. After a replacement
                         // the selection covers the replacement text, so a replacement that
                         // contains the search text is not matched again.
-                        while (!FinishSearch && rtb.Find(text, rtb.SelectionStart + rtb.SelectionLength, rtbf) != -1)
+                        while (!FinishSearch && CommonUtil.FindAndSelect(rtb, text, rtb.SelectionStart + rtb.SelectionLength, rtbf) != -1)
                         {
                             rst++; cnt++;
                             ListViewItem item = lv.Items.Add((string)row["NAME"]);

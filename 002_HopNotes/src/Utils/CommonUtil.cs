@@ -43,6 +43,17 @@ namespace HopNotes.Utils
         public static void FillRichText(RichTextBox rtb, byte[] data)
         {
             rtb.Rtf = Encoding.Default.GetString(data);
+            rtb.Select(0, 0);
+        }
+
+        /// <summary>
+        /// RichTextBox.Find that also selects the match, as it does on Windows (Mono's does not).
+        /// </summary>
+        public static int FindAndSelect(RichTextBox rtb, string text, int start, RichTextBoxFinds options)
+        {
+            int pos = rtb.Find(text, start, options);
+            if (pos != -1) rtb.Select(pos, text.Length);
+            return pos;
         }
 
         /// <summary>

@@ -1383,8 +1383,8 @@ namespace HopNotes
                     return Convert.ToInt32( root.SelectSingleNode( "Tools/Icons" ).Attributes[ "used" ].InnerText );
                 }
                 /// <summary>
-                /// Appends an icon entry and records its index in "used", so "used" holds the last
-                /// index added, not a count. An index already present is added again rather than
+                /// Appends an icon entry and raises "used" to its index, so "used" holds the highest
+                /// index added, not a count, and a replaced icon does not lower it. An index already present is added again rather than
                 /// replaced.
                 /// </summary>
                 public static void AddIcon( int idx, string fileName )
@@ -1401,7 +1401,8 @@ namespace HopNotes
 
                     // Set before the append, but the file is written only once below, so the order
                     // of these two steps does not matter for what is saved.
-                    root.SelectSingleNode( "Tools/Icons" ).Attributes[ "used" ].InnerText = iAttr.InnerText;
+                    if ( idx > GetIconsUsed() )
+                        root.SelectSingleNode( "Tools/Icons" ).Attributes[ "used" ].InnerText = iAttr.InnerText;
 
                     iconsNode.AppendChild( iconNode );
                     

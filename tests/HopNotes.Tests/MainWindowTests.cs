@@ -17,6 +17,13 @@ namespace HopNotes.Tests
         internal static MainForm StartAfterInit()
         {
             TestEnv.Init();
+            // Other test runs on the machine share the process name; the main window would
+            // hand over to them and end this one.
+            AppConfig.SetAllowMultiApp(true);
+            // The reminder clock would go on reading the note database from a pool thread after
+            // the window is gone, and the update check would run on one.
+            AppConfig.Tools.Reminders.SetDisable(true);
+            AppConfig.SetCheckUpdateOnStart(false);
             typeof(AppInfo).Assembly.GetType("HopNotes.Program").GetMethod("Main", BindingFlags.Static | BindingFlags.NonPublic)
                 .Invoke(null, new object[] { new[] { "-init" } });
             var form = new MainForm(false);

@@ -24,7 +24,7 @@ namespace HopNotes.Tests
         /// A note database as the first start makes it: the default file, opened with the empty
         /// password and seeded by MainDao. It stays the open database.
         /// </summary>
-        private static string NewSeededDatabase()
+        internal static string NewSeededDatabase()
         {
             string path = Path.Combine(TestEnv.TempDir, Guid.NewGuid().ToString("N") + ".hdb");
             Shell.ExtractDefaultDBFile(path);
@@ -36,7 +36,7 @@ namespace HopNotes.Tests
             return path;
         }
 
-        private static string DemoCatalog(CatalogType type)
+        internal static string DemoCatalog(CatalogType type)
         {
             return new CatalogDao().GetRootCatalogList(type).Rows[0]["ID"].ToString();
         }

@@ -25,29 +25,9 @@ namespace HopNotes.Tests
             TestEnv.Init();
         }
 
-        /// <summary>
-        /// A note database as the first start makes it: the default file, opened with the empty
-        /// password and seeded by MainDao. It stays the open database.
-        /// </summary>
-        private static void NewSeededDatabase()
-        {
-            string path = Path.Combine(TestEnv.TempDir, Guid.NewGuid().ToString("N") + ".hdb");
-            Shell.ExtractDefaultDBFile(path);
-            Assert.True(SQLiteHelper.InitConnection(path, ""));
-            MainDao mainDao = new MainDao();
-            mainDao.EraseAllData();
-            mainDao.InitBase();
-            mainDao.InitDemo();
-        }
-
-        private static string DemoCatalog(CatalogType type)
-        {
-            return new CatalogDao().GetRootCatalogList(type).Rows[0]["ID"].ToString();
-        }
-
         private static string DemoDocument()
         {
-            return new DocDao().QueryListByConditions(DemoCatalog(CatalogType.DOCUMENT), null, null, null, null, null, null, null).Rows[0]["ID"].ToString();
+            return new DocDao().QueryListByConditions(DaoTests.DemoCatalog(CatalogType.DOCUMENT), null, null, null, null, null, null, null).Rows[0]["ID"].ToString();
         }
 
         /// <summary>
@@ -98,8 +78,8 @@ namespace HopNotes.Tests
         [Fact]
         public void ANewDocumentIsStoredInTheCatalogAsAnEmptyUnlockedRichTextDocument()
         {
-            NewSeededDatabase();
-            string cid = DemoCatalog(CatalogType.DOCUMENT);
+            DaoTests.NewSeededDatabase();
+            string cid = DaoTests.DemoCatalog(CatalogType.DOCUMENT);
             AddDocForm form = new AddDocForm();
             form.Text = Shell.UI_String.DLG_TITLE_NEW_DOCUMENT;
             form.btnSave.Text = Shell.UI_String.BTN_CREATE_TEXT;
@@ -123,12 +103,12 @@ namespace HopNotes.Tests
         [Fact]
         public void ANewFileDocumentStoresTheFileBytesAndItsExtensionWithTheDot()
         {
-            NewSeededDatabase();
+            DaoTests.NewSeededDatabase();
             string file = Path.Combine(TestEnv.TempDir, Guid.NewGuid().ToString("N") + ".Txt");
             byte[] bytes = { 1, 2, 3, 0, 255 };
             File.WriteAllBytes(file, bytes);
             AddDocForm form = new AddDocForm();
-            form.setCatalogID(DemoCatalog(CatalogType.DOCUMENT));
+            form.setCatalogID(DaoTests.DemoCatalog(CatalogType.DOCUMENT));
 
             DialogResult result = ShowDialog(form, () =>
             {
@@ -148,8 +128,8 @@ namespace HopNotes.Tests
         [Fact]
         public void AFileLargerThanTheSettingIsRefusedAndNothingIsStored()
         {
-            NewSeededDatabase();
-            string cid = DemoCatalog(CatalogType.DOCUMENT);
+            DaoTests.NewSeededDatabase();
+            string cid = DaoTests.DemoCatalog(CatalogType.DOCUMENT);
             string file = Path.Combine(TestEnv.TempDir, Guid.NewGuid().ToString("N") + ".png");
             long limit = Convert.ToInt64(AppConfig.Document.GetExternalFileMaxSize().Split(' ')[0]) * 1024 * 1024;
             using (FileStream fs = File.Create(file)) fs.SetLength(limit + 1);
@@ -176,7 +156,7 @@ namespace HopNotes.Tests
         [Fact]
         public void ModifyingADocumentRenamesItAndKeepsItsContent()
         {
-            NewSeededDatabase();
+            DaoTests.NewSeededDatabase();
             string id = DemoDocument();
             DocDao dao = new DocDao();
             DataRow before = dao.GetDocByID(id);
@@ -205,7 +185,7 @@ namespace HopNotes.Tests
         [Fact]
         public void ADocumentPasswordIsStoredOnlyWhenBothEntriesMatch()
         {
-            NewSeededDatabase();
+            DaoTests.NewSeededDatabase();
             string id = DemoDocument();
             AddDocPasswordForm form = new AddDocPasswordForm();
             form.DocumentID = id;
@@ -230,7 +210,7 @@ namespace HopNotes.Tests
         [Fact]
         public void AWrongDocumentPasswordIsRefusedAndTheRightOneAccepted()
         {
-            NewSeededDatabase();
+            DaoTests.NewSeededDatabase();
             string id = DemoDocument();
             new DocDao().SetPassword(id, "secret");
             EnterDocPasswordForm form = new EnterDocPasswordForm();
@@ -254,7 +234,7 @@ namespace HopNotes.Tests
         [Fact]
         public void ACatalogMovesUnderAnotherCatalogWithItsChildren()
         {
-            NewSeededDatabase();
+            DaoTests.NewSeededDatabase();
             CatalogDao dao = new CatalogDao();
             string a = dao.AddRootCatalog(CatalogType.DOCUMENT, "A", "", 0);
             string a1 = dao.AddChildCatalog(CatalogType.DOCUMENT, a, "A1", "", 1);
@@ -281,7 +261,7 @@ namespace HopNotes.Tests
         [Fact]
         public void ACatalogIsNotMovedUnderItsOwnChild()
         {
-            NewSeededDatabase();
+            DaoTests.NewSeededDatabase();
             CatalogDao dao = new CatalogDao();
             string a = dao.AddRootCatalog(CatalogType.TASK, "A", "", 2);
             string a1 = dao.AddChildCatalog(CatalogType.TASK, a, "A1", "", 3);
@@ -344,8 +324,8 @@ namespace HopNotes.Tests
         [Fact]
         public void TheCheckedDocumentsOfTheSelectedCatalogComeBackAsLinks()
         {
-            NewSeededDatabase();
-            string cid = DemoCatalog(CatalogType.DOCUMENT);
+            DaoTests.NewSeededDatabase();
+            string cid = DaoTests.DemoCatalog(CatalogType.DOCUMENT);
             string id = new DocDao().AddDoc(cid, "Second", 0, "", null);
             InsertItemLinkForm form = new InsertItemLinkForm();
             form.ItemType = 0;
@@ -368,8 +348,8 @@ namespace HopNotes.Tests
         [Fact]
         public void TheCheckedTasksOfTheSelectedCatalogComeBackAsLinks()
         {
-            NewSeededDatabase();
-            string cid = DemoCatalog(CatalogType.TASK);
+            DaoTests.NewSeededDatabase();
+            string cid = DaoTests.DemoCatalog(CatalogType.TASK);
             DataRow task = new TaskDao().QueryListByConditions(cid, null, null, null, null, -1, -1, null, null, null, null).Rows[0];
             InsertItemLinkForm form = new InsertItemLinkForm();
             form.ItemType = 1;

@@ -94,25 +94,10 @@ namespace HopNotes.Tests
             return Path.Combine(TestEnv.TempDir, Guid.NewGuid().ToString("N") + ".hdb");
         }
 
-        /// <summary>
-        /// A note database as the first start makes it, left as the open database.
-        /// </summary>
-        private static string NewSeededDatabase()
-        {
-            string path = NewPath();
-            Shell.ExtractDefaultDBFile(path);
-            Assert.True(SQLiteHelper.InitConnection(path, ""));
-            MainDao mainDao = new MainDao();
-            mainDao.EraseAllData();
-            mainDao.InitBase();
-            mainDao.InitDemo();
-            return path;
-        }
-
         [Fact]
         public void ANewNoteDatabaseFileOpensWithTheEmptyPasswordAndHoldsTheSchema()
         {
-            NewSeededDatabase();
+            DaoTests.NewSeededDatabase();
             string path = NewPath();
 
             using (NewNoteDBForm form = new NewNoteDBForm())
@@ -163,9 +148,9 @@ namespace HopNotes.Tests
         [Fact]
         public void OpenDatabaseFormOpensADatabaseWithItsPasswordAndRefusesAWrongOne()
         {
-            string locked = NewSeededDatabase();
+            string locked = DaoTests.NewSeededDatabase();
             SQLiteHelper.ChangePassword("secret");
-            string current = NewSeededDatabase();
+            string current = DaoTests.NewSeededDatabase();
             string catalogID = new CatalogDao().GetRootCatalogList(CatalogType.TASK).Rows[0]["ID"].ToString();
             string taskID = new TaskDao().AddTask(catalogID, "Only in the current database", "0", "2030-01-01", "2030-01-02", "0", "2", "0");
 
@@ -210,7 +195,7 @@ namespace HopNotes.Tests
         [Fact]
         public void ATaskIsCreatedAndThenModifiedThroughAddTaskForm()
         {
-            NewSeededDatabase();
+            DaoTests.NewSeededDatabase();
             string catalogID = new CatalogDao().GetRootCatalogList(CatalogType.TASK).Rows[0]["ID"].ToString();
             TaskDao dao = new TaskDao();
             int tasksBefore = dao.QueryListByConditions(catalogID, null, null, null, null, -1, -1, null, null, null, null).Rows.Count;
@@ -294,7 +279,7 @@ namespace HopNotes.Tests
         [Fact]
         public void ASecondDiaryEntryForTheSameTaskAndDayIsNotAdded()
         {
-            NewSeededDatabase();
+            DaoTests.NewSeededDatabase();
             string catalogID = new CatalogDao().GetRootCatalogList(CatalogType.TASK).Rows[0]["ID"].ToString();
             TaskDao dao = new TaskDao();
             string taskID = dao.AddTask(catalogID, "Diary task", "0", "2030-01-01", "2030-01-31", "0", "2", "0");

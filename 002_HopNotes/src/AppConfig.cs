@@ -1384,8 +1384,8 @@ namespace HopNotes
                 }
                 /// <summary>
                 /// Appends an icon entry and raises "used" to its index, so "used" holds the highest
-                /// index added, not a count, and a replaced icon does not lower it. An index already present is added again rather than
-                /// replaced.
+                /// index added, not a count, and a replaced icon does not lower it. An index already
+                /// present is added again rather than replaced.
                 /// </summary>
                 public static void AddIcon( int idx, string fileName )
                 {

@@ -83,6 +83,8 @@ namespace HopNotes
             if (StartupToSystemTray)
             {
                 // Hidden once Load has returned: a form hidden inside its own Load is shown after it.
+                // Once only: showing the window again raises Load again under Mono.
+                StartupToSystemTray = false;
                 BeginInvoke((MethodInvoker)delegate { MM_Tools_SystemTray_Click(sender, e); this.Opacity = 1; });
             }
             // 启动默认的树型目录视图
@@ -317,9 +319,9 @@ namespace HopNotes
 
         private void exitToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            // Exit goes through the same unsaved-work check as closing the window.
-            if (BeforeClose())
-                Application.Exit();
+            // Exit closes the window as its close box does: the unsaved-work check runs once and
+            // FormClosed stores the open tabs.
+            Close();
         }
         
         private void TVDocCatalog_BeforeExpand(object sender, TreeViewCancelEventArgs e)

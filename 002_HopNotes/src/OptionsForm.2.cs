@@ -624,11 +624,10 @@ namespace HopNotes
                     // becomes its key in both image lists.
                     int newID = AppConfig.Tools.Icons.GetIconsUsed() + 1;
                     string Tag = newID.ToString();
-                    // The icon is copied and registered in the configuration before the image is
-                    // loaded, so the ListView and the main form's 16-pixel list are only updated
-                    // once those steps have succeeded.
-                    AppConfig.Tools.Icons.AddIcon(newID, UserIcons.AddImageFile(newID, iconfile));
+                    // The image is loaded before the icon is copied and registered, so a file that
+                    // is not an image leaves nothing behind.
                     Image img=Image.FromFile(iconfile);
+                    AppConfig.Tools.Icons.AddIcon(newID, UserIcons.AddImageFile(newID, iconfile));
                     imageList.Images.Add(Tag, img);
                     ListViewItem lvi = lvIcons.Items.Add(Tag);
                     lvi.ImageKey = Tag;

@@ -409,8 +409,8 @@ namespace HopNotes
 			else
 			{
 				// The size items are compared as integers, so the list has to hold int values for
-				// a match. Text that is not a number makes int.Parse throw.
-				int position = cmbFontSize.Items.IndexOf(int.Parse(fontSize));
+				// a match; a stored size such as "8.25" selects its whole part.
+				int position = cmbFontSize.Items.IndexOf((int)float.Parse(fontSize));
 				if(position < 0)
 					cmbFontSize.SelectedIndex = 0;
 				else

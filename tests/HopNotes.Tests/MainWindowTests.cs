@@ -12,9 +12,10 @@ namespace HopNotes.Tests
     public class MainWindowTests
     {
         /// <summary>
-        /// Runs `HopNotes.exe -init` and then starts the main window, as an install and the first start do.
+        /// Runs `HopNotes.exe -init` and then starts the main window, as an install and the first start do;
+        /// toTray starts it as `-st` does.
         /// </summary>
-        internal static MainForm StartAfterInit()
+        internal static MainForm StartAfterInit(bool toTray = false)
         {
             TestEnv.Init();
             // Other test runs on the machine share the process name; the main window would
@@ -26,7 +27,7 @@ namespace HopNotes.Tests
             AppConfig.SetCheckUpdateOnStart(false);
             typeof(AppInfo).Assembly.GetType("HopNotes.Program").GetMethod("Main", BindingFlags.Static | BindingFlags.NonPublic)
                 .Invoke(null, new object[] { new[] { "-init" } });
-            var form = new MainForm(false);
+            var form = new MainForm(toTray);
             form.Show();
             Application.DoEvents();
             return form;
@@ -73,6 +74,40 @@ namespace HopNotes.Tests
                 var content = new RichTextBox();
                 CommonUtil.FillRichText(content, (byte[])new Dao.DocDao().GetDocByID(docId)["DATA"]);
                 Assert.Equal(StrUtil.BASE64Encode("abc"), content.Text);
+            }
+        }
+
+        [Fact]
+        public void ExitStoresTheOpenTabsAsClosingTheWindowDoes()
+        {
+            try
+            {
+                var form = StartAfterInit();
+                string docId = SQLiteHelper.GetDataTable("select ID from DOCUMENT").Rows[0]["ID"].ToString();
+                form.OpenDoc(docId, true);
+                Get<ToolStripMenuItem>(form, "MI_File_Exit").PerformClick();
+
+                Assert.True(form.IsDisposed);
+                Assert.True(AppConfig.Init());
+                Assert.True(AppConfig.DocumentList.GetDocumentTabPages()[docId]);
+            }
+            finally
+            {
+                TestEnv.RestoreShippedConfig();
+            }
+        }
+
+        [Fact]
+        public void ATrayStartShowsTheWindowAtTheFirstShowMainWindow()
+        {
+            using (var form = StartAfterInit(true))
+            {
+                Application.DoEvents();
+                Assert.False(form.Visible);
+
+                Get<ToolStripMenuItem>(form, "CM_NotifyIcon_ShowMainWindow").PerformClick();
+                Application.DoEvents();
+                Assert.True(form.Visible);
             }
         }
 

@@ -157,6 +157,58 @@ namespace HopNotes.Tests
         }
 
         [Fact]
+        public void OKWithRunAtStartupOffSavesTheStartPageWhenTheRunKeyHasNoValue()
+        {
+            Registry.CurrentUser.CreateSubKey(RunKey).Close();
+            ThroughOptions(options =>
+            {
+                Select(options, OptionsForm.Name_Start);
+                Get<CheckBox>(options, "chkRunOnStartup").Checked = false;
+                Get<CheckBox>(options, "chkAllowMultiApp").Checked = false;
+                Click(options, "btnOK");
+            });
+
+            Assert.True(AppConfig.Init());
+            Assert.False(AppConfig.GetRunOnStartup());
+            Assert.False(AppConfig.GetAllowMultiApp());
+        }
+
+        [Fact]
+        public void OptionsOpenAfterTheSettingsAreResetAndShowTheDefaultFontSize()
+        {
+            typeof(Program).GetMethod("Main", BindingFlags.Static | BindingFlags.NonPublic).Invoke(null, new object[] { new[] { "-s", "AppConfig:Reset" } });
+            // The reset asks for the note database at the next start; this start opens the default one.
+            AppConfig.DB.SetStartPassword(false, false);
+            AppConfig.DB.SetDBPath(new[] { AppConfig.DefaultHdb, "" });
+
+            ThroughOptions(options =>
+            {
+                Select(options, OptionsForm.Name_FontNColor);
+                Assert.Equal((int)System.Drawing.SystemFonts.DefaultFont.Size, Get<ComboBox>(options, "cmbFontSize").SelectedItem);
+                Click(options, "btnCancel");
+            });
+        }
+
+        [Fact]
+        public void AFileThatIsNotAnImageIsNotRegisteredAsAnIcon()
+        {
+            string file = System.IO.Path.Combine(TestEnv.TempDir, "notes.txt");
+            System.IO.File.WriteAllText(file, "not an image");
+            int used = AppConfig.Tools.Icons.GetIconsUsed();
+            ThroughOptions(options =>
+            {
+                Select(options, OptionsForm.Name_Icons);
+                Get<OpenFileDialog>(options, "openIconDlg").FileName = file;
+                Click(options, "btnAddIconFile");
+                Click(options, "btnCancel");
+            }, dialog => { if (dialog.AcceptButton != null) dialog.AcceptButton.PerformClick(); });
+
+            Assert.True(AppConfig.Init());
+            Assert.Equal(used, AppConfig.Tools.Icons.GetIconsUsed());
+            Assert.Equal("", AppConfig.Tools.Icons.GetIcon(used + 1));
+        }
+
+        [Fact]
         public void TakeARestPageSavesThePickedCatalogAndTheDelay()
         {
             string catalogID = null;

@@ -159,15 +159,12 @@ namespace HopNotes.Utils
             }
         }
 
-        /// <summary>
-        /// DeleteValue with no second argument throws if the name is not present under Run.
-        /// </summary>
         public static void RemoveRunOnStart(string name)
         {
             RegistryKey myAppKey = Registry.CurrentUser.OpenSubKey(@"Software\Microsoft\Windows\CurrentVersion\Run", true);
             if (myAppKey != null)
             {
-                myAppKey.DeleteValue(name);
+                myAppKey.DeleteValue(name, false);
                 myAppKey.Close();
             }
         }

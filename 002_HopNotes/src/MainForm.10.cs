@@ -990,7 +990,7 @@ namespace HopNotes
                 if (tpItem.Text.EndsWith(" *"))
                 {
                     if (MessageBox.Show(String.Format(UI_String.MSG_CONFIRM_DIARY_CHANGED_SAVE, tpItem.Text.Substring(0, tpItem.Text.Length - 2)), AppInfo.AssemblyTitle, MessageBoxButtons.YesNo) == DialogResult.Yes)
-                        MI_SaveDiary_Click(sender, e);
+                        SaveDiary(tpItem);
                 }
 
                 // The tab is removed whichever answer was given; answering No discards its

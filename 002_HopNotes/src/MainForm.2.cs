@@ -692,7 +692,7 @@ namespace HopNotes
 					{
 						rtb.Font = new Font(AppConfig.Document.Content.GetFontName(), float.Parse(AppConfig.Document.Content.GetFontSize()));
 						CmbBoxFonts.SelectedItem = AppConfig.Document.Content.GetFontName();
-						CmbFontSize.SelectedItem = float.Parse(AppConfig.Document.Content.GetFontSize());
+						CmbFontSize.SelectedItem = (int)float.Parse(AppConfig.Document.Content.GetFontSize());
 					}
 					rtb.DetectUrls = true;
 					// TextChanged is attached after loading, so filling the box does not mark the

@@ -456,7 +456,7 @@ namespace HopNotes
                     if (tabPageDocList.Tag.ToString() == tag.GetCID())
                     {
                         DataRow drow = dao.GetDocByID(tag.GetID());
-                        RefreshDocFilePage(page, drow);
+                        RenderDocRow(drow, FindRowByTag(dgDoc, tag.GetID()));
                     }
                 }
             }

@@ -896,9 +896,9 @@ namespace HopNotes
         /// </summary>
         private void CMI_ExportTask_Click(object sender, EventArgs e)
         {
-            // The tab's Tag holds the task id, which is joined to the content prefix to find the
+            // The tab's Name holds the task id, which is joined to the content prefix to find the
             // task's editor by name.
-            TabPage tp = this.tabCtrlTask.SelectedTab; string ti = tp.Tag as string;
+            TabPage tp = this.tabCtrlTask.SelectedTab; string ti = tp.Name;
             if (tp != null && tp.Controls.Count > 4)
             {
                 saveFileDlg.Title = Shell.UI_String.DLG_TITLE_EXPORTTASK;

@@ -305,10 +305,9 @@ namespace HopNotes
 		}
 		void btnDocSortSaveSettings_Click(object sender, EventArgs e)
 		{
-			// The array index follows the on-screen order. Slots beyond the number of panels stay
-			// null.
-			string[] sorts = new string[4];
+			// The array index follows the on-screen order, one entry per panel.
 			var ps = flowPanelDocSortItems.Controls;
+			string[] sorts = new string[ps.Count];
 			for(int i=0;i<ps.Count;i++){
 				var p = (Panel)ps[i];
 				// Every sort panel must hold its combo box at Controls[0] and its check box at

@@ -733,7 +733,11 @@ namespace HopNotes
 
         private void MI_SaveDiary_Click(object sender, System.EventArgs e)
         {            
-            TabPage page = tabCtrlDiary.SelectedTab;
+            SaveDiary(tabCtrlDiary.SelectedTab);
+        }
+
+        private void SaveDiary(TabPage page)
+        {
             string diaryId = page.Name;
             // page is dereferenced above, so this null test never protects the Name access.
             if (page != null && page.Controls.Count > 0)
@@ -792,7 +796,7 @@ namespace HopNotes
             // The button Tag holds the diary ID and its Name holds the date string.
             DataRow row = dao.QueryDiary(btn.Tag.ToString());
 
-            newdiaryform.Init(btn.Name,row["TOPIC"].ToString(), row["REDT"].ToString());
+            newdiaryform.Init(btn.Tag.ToString(),row["TOPIC"].ToString(), row["REDT"].ToString());
             // The result is ignored, so the month cells are not refreshed after an edit.
             newdiaryform.ShowDialog(this);            
         }

@@ -197,6 +197,25 @@ namespace HopNotes.Tests
         }
 
         [Fact]
+        public void DeletingATaskRemovesItsDiaryAndReminder()
+        {
+            NewSeededDatabase();
+            TaskDao taskDao = new TaskDao();
+            ReminderDao reminderDao = new ReminderDao();
+            string task = taskDao.AddTask(DemoCatalog(CatalogType.TASK), "Fence", "0", "2024-05-01", "2024-05-02", "1", "1", "0");
+            taskDao.AddTaskDiary(task, "2024-05-01");
+            string reminder = reminderDao.Add("Fence", 1, "", task);
+            reminderDao.AddDateTime(reminder, "2024-05-01 08:00:00");
+
+            taskDao.DeleteTask(task);
+
+            Assert.Null(taskDao.GetTaskByID(task));
+            Assert.Empty(IDs(taskDao.QueryTaskDiaryList(task)));
+            Assert.Null(reminderDao.GetReminder(reminder));
+            Assert.Empty(IDs(reminderDao.GetDateTimes(reminder)));
+        }
+
+        [Fact]
         public void ANewDocumentIsStoredAndRenamed()
         {
             NewSeededDatabase();

@@ -1,10 +1,17 @@
 using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Data;
+using System.IO;
 using System.Linq;
 using System.Reflection;
+using System.Runtime.ExceptionServices;
 using System.Windows.Forms;
 using HopNotes.Components;
+using HopNotes.Dao;
 using HopNotes.Utils;
 using Xunit;
+using Timer = System.Windows.Forms.Timer;
 
 namespace HopNotes.Tests
 {
@@ -36,6 +43,59 @@ namespace HopNotes.Tests
         internal static T Get<T>(MainForm form, string name)
         {
             return (T)typeof(MainForm).GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(form);
+        }
+
+        /// <summary>
+        /// Runs act on the window while a Forms timer answers the modal dialogs it opens, as a user
+        /// would: each is handed to answer, and one that answer leaves open is closed with Yes (a
+        /// message box) or OK. Returns the texts of the message boxes. A failure in answer is
+        /// thrown here.
+        /// </summary>
+        internal static List<string> Answering(MainForm form, Action act, Action<Form> answer = null)
+        {
+            var messages = new List<string>();
+            var handled = new ArrayList();
+            ExceptionDispatchInfo failure = null;
+            using (Timer timer = new Timer { Interval = 50 })
+            {
+                timer.Tick += (s, e) =>
+                {
+                    foreach (Form f in new ArrayList(Application.OpenForms))
+                    {
+                        if (f == form || handled.Contains(f) || !f.Visible) continue;
+                        handled.Add(f);
+                        bool box = f.GetType().Name == "MessageBoxForm";
+                        if (box) messages.Add((string)f.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(f));
+                        f.BeginInvoke((Action)(() =>
+                        {
+                            try
+                            {
+                                if (answer != null) answer(f);
+                            }
+                            catch (Exception ex)
+                            {
+                                if (failure == null) failure = ExceptionDispatchInfo.Capture(ex);
+                            }
+                            if (f.Visible) f.DialogResult = box ? DialogResult.Yes : DialogResult.OK;
+                        }));
+                    }
+                };
+                timer.Start();
+                act();
+            }
+            if (failure != null) failure.Throw();
+            return messages;
+        }
+
+        /// <summary>An answer to a file dialog: types the path as its file name and accepts it.</summary>
+        internal static Action<Form> PickFile(string path)
+        {
+            return dialog =>
+            {
+                if (dialog.GetType().Name == "MessageBoxForm") return;
+                dialog.Controls.OfType<ComboBox>().First(c => c.DropDownStyle == ComboBoxStyle.DropDown).Text = path;
+                dialog.AcceptButton.PerformClick();
+            };
         }
 
         [Fact]
@@ -108,6 +168,132 @@ namespace HopNotes.Tests
                 Get<ToolStripMenuItem>(form, "CM_NotifyIcon_ShowMainWindow").PerformClick();
                 Application.DoEvents();
                 Assert.True(form.Visible);
+            }
+        }
+
+        [Fact]
+        public void AnOpenTaskIsExportedAsText()
+        {
+            using (var form = StartAfterInit())
+            {
+                TabPage page = form.OpenTask(SQLiteHelper.GetDataTable("select ID from TASK").Rows[0]["ID"].ToString(), true);
+                string content = AllControls(page).OfType<RichTextBoxEx>().First(c => c.Name == "rtbTaskContent_" + page.Name).Text;
+                string file = Path.Combine(TestEnv.TempDir, Guid.NewGuid().ToString("N") + ".txt");
+
+                Answering(form, () => Get<ToolStripMenuItem>(form, "CMI_ExportTask").PerformClick(), PickFile(file));
+
+                Assert.NotEqual("", content);
+                Assert.Equal(content, File.ReadAllText(file));
+            }
+        }
+
+        [Fact]
+        public void DiaryModifyStoresTheTopicOfTheDayRightClicked()
+        {
+            using (var form = StartAfterInit())
+            {
+                DataRow diary = SQLiteHelper.GetDataTable("select ID, REDT from DIARY").Rows[0];
+                Button day = (Button)Get<FlowLayoutPanel>(form, "flowPanelDiary").Controls.Find(diary["REDT"].ToString(), true)[0];
+                typeof(Control).GetMethod("OnMouseDown", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(day, new object[] { new MouseEventArgs(MouseButtons.Right, 1, 2, 2, 0) });
+
+                Answering(form, () => Get<ToolStripMenuItem>(form, "MI_ModifyDiary").PerformClick(), dialog =>
+                {
+                    var properties = (NewDiaryForm)dialog;
+                    properties.Controls.Find("txtTopic", true)[0].Text = "Changed topic";
+                    properties.btnSave.PerformClick();
+                });
+
+                DataRow row = SQLiteHelper.GetDataTable("select TOPIC, MDDT from DIARY").Rows[0];
+                Assert.Equal("Changed topic", row["TOPIC"].ToString());
+                Assert.NotEqual("", row["MDDT"].ToString());
+            }
+        }
+
+        [Fact]
+        public void CloseOthersSavesTheEditedDiaryTabThatIsClosed()
+        {
+            using (var form = StartAfterInit())
+            {
+                DiaryDao dao = new DiaryDao();
+                string edited = dao.AddDiary("2030-01-02", "Edited");
+                dao.AddDiary("2030-01-03", "Kept open");
+                TabPage page = form.OpenDiary("2030-01-02", true);
+                form.OpenDiary("2030-01-03", true);
+                AllControls(page).OfType<RichTextBoxEx>().First(c => c.Name == "rtbDiaryContent_" + edited).Text = "Written before closing";
+
+                List<string> asked = Answering(form, () => Get<ToolStripMenuItem>(form, "MI_CloseDiaryOthers").PerformClick());
+
+                Assert.Single(asked);
+                var content = new RichTextBox();
+                CommonUtil.FillRichText(content, (byte[])dao.QueryDiaryContent("2030-01-02")["DATA"]);
+                Assert.Equal("Written before closing", content.Text.TrimEnd());
+            }
+        }
+
+        [Fact]
+        public void ANewDocumentOpenedAfterCreatingIsMarkedWhenTypedInto()
+        {
+            using (var form = StartAfterInit())
+            {
+                TabPage other = form.OpenDoc(SQLiteHelper.GetDataTable("select ID from DOCUMENT").Rows[0]["ID"].ToString(), true);
+                form.ActiveControl = AllControls(other).OfType<RichTextBoxEx>().First();
+
+                Answering(form, () => Get<ToolStripMenuItem>(form, "MM_File_NewDoc").PerformClick(), dialog =>
+                {
+                    var add = (AddDocForm)dialog;
+                    add.txtTitle.Text = "Typed";
+                    add.chkOpenAfterCreates.Checked = true;
+                    add.btnSave.PerformClick();
+                });
+                TabPage created = Get<TabControl>(form, "tabCtrlDoc").SelectedTab;
+                AllControls(created).OfType<RichTextBoxEx>().First().AppendText("typed");
+
+                Assert.Equal("Typed *", created.Text);
+            }
+        }
+
+        [Fact]
+        public void DocumentSortSettingsAreSaved()
+        {
+            try
+            {
+                using (var form = StartAfterInit())
+                {
+                    Get<ToolStripMenuItem>(form, "MainMI_DocumentView").PerformClick();
+                    Get<ToolStripButton>(form, "toolBtnDocSort").PerformClick();
+                    Control first = Get<FlowLayoutPanel>(form, "flowPanelDocSortItems").Controls[0];
+                    ((ComboBox)first.Controls[0]).SelectedIndex = 0;
+                    Get<Button>(form, "btnDocSortSaveSettings").PerformClick();
+
+                    Assert.True(AppConfig.Init());
+                    Assert.Equal(new[] { first.Tag + ",AESC" }, AppConfig.DocumentList.GetSort().Take(1).Select(x => x.Substring(0, x.Length - 2)));
+                    Assert.Equal(3, AppConfig.DocumentList.GetSort().Length);
+                }
+            }
+            finally
+            {
+                TestEnv.RestoreShippedConfig();
+            }
+        }
+
+        [Fact]
+        public void SavingAnEditedAttachmentStoresItsBytesAndKeepsTheOnePage()
+        {
+            using (var form = StartAfterInit())
+            {
+                Get<ToolStripMenuItem>(form, "MainMI_DocumentView").PerformClick();
+                string cid = Get<TabPage>(form, "tabPageDocList").Tag.ToString();
+                string docId = new DocDao().AddDoc(cid, "Attached", 1, ".dat", new byte[] { 1, 2, 3 });
+                TabPage page = null;
+                Answering(form, () => page = form.OpenDoc(docId, true));
+                object tag = page.Controls.Find("BTN_OPEN", true)[0].Tag;
+                File.WriteAllBytes((string)tag.GetType().GetMethod("GetFileName").Invoke(tag, null), new byte[] { 4, 5 });
+
+                List<string> shown = Answering(form, () => Get<ToolStripMenuItem>(form, "MI_SaveDoc").PerformClick());
+
+                Assert.Equal(new byte[] { 4, 5 }, (byte[])new DocDao().GetDocByID(docId)["DATA"]);
+                Assert.Single(page.Controls.Find("BTN_OPEN", true));
+                Assert.Empty(shown);
             }
         }
 

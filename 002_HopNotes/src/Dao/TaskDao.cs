@@ -171,6 +171,9 @@ namespace HopNotes.Dao
         /// </summary>
         public void DeleteTask(string id)
         {
+            // Its reminder and diary entries go with it, as with the tasks of a deleted catalog.
+            new ReminderDao().RemoveByTaskID(id);
+            SQLiteHelper.ExecuteNonQuery("delete from TASK_DIARY where TID=@ID", new SQLiteParameter[] { new SQLiteParameter("@ID", id) });
             SQLiteHelper.ExecuteNonQuery("delete from TASK where ID=@ID", new SQLiteParameter[] { new SQLiteParameter("@ID", id) });
         }
 

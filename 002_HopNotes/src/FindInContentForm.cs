@@ -127,18 +127,18 @@ namespace HopNotes
                 // A first search with the caret at 0 scans the whole text. Later backward searches
                 // look only between 0 and the start of the current selection.
                 if (this.RTB.SelectionStart == 0 && this.nFindPos == -1)
-                    this.nFindPos = this.RTB.Find(this.text, opts);
+                    this.nFindPos = CommonUtil.FindAndSelect(this.RTB, this.text, 0, opts);
                 else
-                    this.nFindPos = this.RTB.Find(this.text, 0, this.RTB.SelectionStart, opts);
+                    this.nFindPos = CommonUtil.FindAndSelect(this.RTB, this.text, 0, opts, this.RTB.SelectionStart);
             }
             else
             {
                 // Starts after the current selection so the match just found is not returned
                 // again.
                 if (this.RTB.SelectionStart == 0 && this.nFindPos == -1)
-                    this.nFindPos = this.RTB.Find(this.text, opts);
+                    this.nFindPos = CommonUtil.FindAndSelect(this.RTB, this.text, 0, opts);
                 else
-                    this.nFindPos = this.RTB.Find(this.text, this.RTB.SelectionStart + this.RTB.SelectionLength, opts);
+                    this.nFindPos = CommonUtil.FindAndSelect(this.RTB, this.text, this.RTB.SelectionStart + this.RTB.SelectionLength, opts);
             }
             if (this.nFindPos == -1)
             {

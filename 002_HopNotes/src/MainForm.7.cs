@@ -477,7 +477,9 @@ namespace HopNotes
                     SaveDoc(tabPage);
             }
             // The tab is taken before it is removed, because its tag and controls are still needed
-            // below.
+            // below. The focus leaves its editor first: Mono's TabControl throws on removing the
+            // page that holds it.
+            tabCtrlDoc.Focus();
             tabCtrlDoc.Controls.Remove(this.tabCtrlDoc.SelectedTab);
             DocumentTag dtag = (DocumentTag)tabPage.Tag;
             //关闭文件执行的动作

@@ -23,12 +23,7 @@ namespace HopNotes
             {
                 string s = rbox.SelectedText;
                 if (s.Length > 0)
-                {
-                    int pos = rbox.Text.IndexOf(s);
-                    rbox.Text = rbox.Text.Remove(pos, s.Length);
-                    if (pos >= 0)
-                        rbox.Select(pos, 0);
-                }
+                    rbox.SelectedText = "";
             }
         }
 

@@ -454,6 +454,7 @@ namespace HopNotes
                 MM_Insert_DateTime, MM_Insert_Picture, MM_Insert_HyperLink, toolStripSeparator14,
                 MM_Insert_TaskLink, MM_Insert_DocumentLink, MM_Insert_GUIDs });
             MM_Insert.Name = "MM_Insert";
+            MM_Insert.Enabled = false;
             MM_Insert_DateTime.Name = "MM_Insert_DateTime";
             MM_Insert_Picture.Name = "MM_Insert_Picture";
             MM_Insert_HyperLink.Name = "MM_Insert_HyperLink";

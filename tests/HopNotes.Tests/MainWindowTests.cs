@@ -235,8 +235,7 @@ namespace HopNotes.Tests
         {
             using (var form = StartAfterInit())
             {
-                TabPage other = form.OpenDoc(SQLiteHelper.GetDataTable("select ID from DOCUMENT").Rows[0]["ID"].ToString(), true);
-                form.ActiveControl = AllControls(other).OfType<RichTextBoxEx>().First();
+                EditDemoDocument(form);
 
                 Answering(form, () => Get<ToolStripMenuItem>(form, "MM_File_NewDoc").PerformClick(), dialog =>
                 {
@@ -295,6 +294,114 @@ namespace HopNotes.Tests
                 Assert.Single(page.Controls.Find("BTN_OPEN", true));
                 Assert.Empty(shown);
             }
+        }
+
+        [Fact]
+        public void EditDeleteRemovesTheSelectionOnly()
+        {
+            using (var form = StartAfterInit())
+            {
+                var editor = EditDemoDocument(form);
+                editor.Text = "Echo and Echo";
+                editor.Select(0, 4);
+                editor.SelectionFont = new System.Drawing.Font(editor.Font, System.Drawing.FontStyle.Bold);
+                editor.Select(9, 4);
+
+                Get<ToolStripMenuItem>(form, "MI_Delete").PerformClick();
+
+                Assert.Equal("Echo and ", editor.Text);
+                editor.Select(0, 4);
+                Assert.True(editor.SelectionFont.Bold);
+            }
+        }
+
+        [Fact]
+        public void FindNextMovesFromHitToHitAndReplaceChangesTheSelectedHit()
+        {
+            using (var form = StartAfterInit())
+            {
+                var editor = EditDemoDocument(form);
+                editor.Text = "one two one two";
+                editor.Select(0, 0);
+                typeof(Control).GetMethod("OnKeyDown", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(editor, new object[] { new KeyEventArgs(Keys.Control | Keys.F) });
+                using (var find = Application.OpenForms.OfType<FindInContentForm>().Single())
+                {
+                    Func<string, object> field = name => typeof(FindInContentForm).GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(find);
+                    ((ComboBox)field("cmbFindText")).Text = "two";
+                    ((Button)field("btnFindNext")).PerformClick();
+                    Assert.Equal(4, editor.SelectionStart);
+                    ((Button)field("btnFindNext")).PerformClick();
+                    Assert.Equal(12, editor.SelectionStart);
+
+                    ((ComboBox)field("cmbReplaceWith")).Text = "2";
+                    ((Button)field("btnReplace")).PerformClick();
+                    Assert.Equal("one two one 2", editor.Text);
+                }
+            }
+        }
+
+        [Fact]
+        public void ClosingADocumentTabWhileItsEditorHasTheFocusRemovesIt()
+        {
+            using (var form = StartAfterInit())
+            {
+                var editor = EditDemoDocument(form);
+                editor.Focus();
+                Application.DoEvents();
+
+                Get<ToolStripMenuItem>(form, "MI_CloseDoc").PerformClick();
+                Application.DoEvents();
+
+                Assert.Equal(new[] { "tabPageDocList" }, Get<TabControl>(form, "tabCtrlDoc").TabPages.Cast<TabPage>().Select(p => p.Name));
+            }
+        }
+
+        [Fact]
+        public void TheInsertMenuIsEnabledOnlyWhileAnEditorHasTheFocus()
+        {
+            using (var form = StartAfterInit())
+            {
+                var insert = Get<ToolStripMenuItem>(form, "MM_Insert");
+                Assert.False(insert.Enabled);
+
+                EditDemoDocument(form);
+                Assert.True(insert.Enabled);
+            }
+        }
+
+        [Fact]
+        public void EachOfSeveralInsertedDocumentLinksOpensItsOwnDocument()
+        {
+            using (var form = StartAfterInit())
+            {
+                string cid = DaoTests.DemoCatalog(CatalogDao.CatalogType.DOCUMENT);
+                string[] added = { new DocDao().AddDoc(cid, "Second", 0, "", null), new DocDao().AddDoc(cid, "Third", 0, "", null) };
+                var editor = EditDemoDocument(form);
+                editor.Text = "";
+
+                Answering(form, () => Get<ToolStripMenuItem>(form, "MM_Insert_DocumentLink").PerformClick(), dialog =>
+                {
+                    var links = (InsertItemLinkForm)dialog;
+                    links.tvCatalog.SelectedNode = links.tvCatalog.Nodes[cid];
+                    foreach (ListViewItem item in links.lvItems.Items) item.Checked = added.Contains(item.Name);
+                    links.btnOK.PerformClick();
+                });
+                int at = editor.Text.IndexOf("file://DOC#");
+                string first = editor.Text.Substring(at + 11, 32);
+                Assert.Contains(first, added);
+                typeof(Control).GetMethod("OnMouseClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(editor, new object[] { new MouseEventArgs(MouseButtons.Left, 1, editor.GetPositionFromCharIndex(at + 2).X, editor.GetPositionFromCharIndex(at + 2).Y + 2, 0) });
+
+                Assert.Equal(first, Get<TabControl>(form, "tabCtrlDoc").SelectedTab.Name);
+            }
+        }
+
+        /// <summary>Opens the demo document and puts the caret in its editor.</summary>
+        private static RichTextBoxEx EditDemoDocument(MainForm form)
+        {
+            TabPage page = form.OpenDoc(SQLiteHelper.GetDataTable("select ID from DOCUMENT").Rows[0]["ID"].ToString(), true);
+            var editor = AllControls(page).OfType<RichTextBoxEx>().First();
+            form.ActiveControl = editor;
+            return editor;
         }
 
         private static System.Collections.Generic.IEnumerable<Control> AllControls(Control parent)

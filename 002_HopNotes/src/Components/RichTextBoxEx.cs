@@ -19,12 +19,13 @@ namespace HopNotes.Components
         }
 
         /// <summary>
-        /// Inserts the label followed by its target, for example "Task: plan file://TASK#&lt;id&gt;".
-        /// A click on the target gives it as the LinkText.
+        /// Inserts the label followed by its target and a space, for example "Task: plan
+        /// file://TASK#&lt;id&gt; ", so the target ends where a click looks for its end. A click on
+        /// the target gives it as the LinkText.
         /// </summary>
         public void InsertLink(string text, string hyperlink)
         {
-            SelectedText = text + " " + hyperlink;
+            SelectedText = text + " " + hyperlink + " ";
         }
 
         protected override void OnMouseClick(MouseEventArgs e)

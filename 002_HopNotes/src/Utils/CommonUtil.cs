@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Drawing;
 using System.Text;
 using System.Windows.Forms;
@@ -29,12 +30,19 @@ namespace HopNotes.Utils
             return Color.FromName(color);
         }
 
+        private static readonly Dictionary<string, Font> formFonts = new Dictionary<string, Font>();
+
         /// <summary>
-        /// Controls that do not set a font of their own take the form's font.
+        /// Controls that do not set a font of their own take the form's font. One Font per face
+        /// and size is kept for the life of the program: a dialog that is never disposed would
+        /// otherwise be finalized after its font, and Mono's form finalizer reads that font.
         /// </summary>
         public static void SetFormStyle(Form form, string fontName, float fontSize)
         {
-            form.Font = new Font(fontName, fontSize);
+            string key = fontName + "|" + fontSize;
+            if (!formFonts.ContainsKey(key))
+                formFonts[key] = new Font(fontName, fontSize);
+            form.Font = formFonts[key];
         }
 
         /// <summary>
@@ -48,10 +56,11 @@ namespace HopNotes.Utils
 
         /// <summary>
         /// RichTextBox.Find that also selects the match, as it does on Windows (Mono's does not).
+        /// An end of -1 searches to the end of the text.
         /// </summary>
-        public static int FindAndSelect(RichTextBox rtb, string text, int start, RichTextBoxFinds options)
+        public static int FindAndSelect(RichTextBox rtb, string text, int start, RichTextBoxFinds options, int end = -1)
         {
-            int pos = rtb.Find(text, start, options);
+            int pos = rtb.Find(text, start, end, options);
             if (pos != -1) rtb.Select(pos, text.Length);
             return pos;
         }

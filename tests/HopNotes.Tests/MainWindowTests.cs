@@ -92,7 +92,6 @@ namespace HopNotes.Tests
         {
             return dialog =>
             {
-                if (dialog.GetType().Name == "MessageBoxForm") return;
                 dialog.Controls.OfType<ComboBox>().First(c => c.DropDownStyle == ComboBoxStyle.DropDown).Text = path;
                 dialog.AcceptButton.PerformClick();
             };

@@ -1,15 +1,12 @@
 using System;
-using System.Collections;
 using System.Data;
 using System.Reflection;
-using System.Runtime.ExceptionServices;
 using System.Windows.Forms;
 using HopNotes.Dao;
 using HopNotes.Utils;
 using Microsoft.Win32;
 using Xunit;
 using static HopNotes.Dao.CatalogDao;
-using Timer = System.Windows.Forms.Timer;
 
 namespace HopNotes.Tests
 {
@@ -38,67 +35,22 @@ namespace HopNotes.Tests
         /// <summary>
         /// Starts the main window as the first start after an install does (it seeds the default
         /// database), opens Tools > Options from it and runs act on the dialog once it is up.
-        /// Every other dialog that opens meanwhile is handed to answer, or closed with OK when
-        /// answer leaves it open. A failure in act or answer is thrown after the dialog has closed.
+        /// Every other dialog that opens meanwhile is handed to answer, or closed when answer
+        /// leaves it open (MainWindowTests.Answering). A failure in act or answer is thrown after
+        /// the dialog has closed.
         /// </summary>
         private static void ThroughOptions(Action<OptionsForm> act, Action<Form> answer = null)
         {
-            MainForm main = MainWindowTests.StartAfterInit();
-            ExceptionDispatchInfo failure = null;
             OptionsForm options = null;
-            ArrayList handled = new ArrayList();
-            int ticks = 0;
-            try
+            using (MainForm main = MainWindowTests.StartAfterInit())
             {
-                using (Timer timer = new Timer { Interval = 50 })
+                MainWindowTests.Answering(main, () => Get<ToolStripMenuItem>(main, "MI_Options").PerformClick(), f =>
                 {
-                    timer.Tick += (s, e) =>
-                    {
-                        foreach (Form f in new ArrayList(Application.OpenForms))
-                        {
-                            if (f == main || handled.Contains(f) || !f.Visible) continue;
-                            handled.Add(f);
-                            if (f is OptionsForm)
-                            {
-                                options = (OptionsForm)f;
-                                f.BeginInvoke((Action)(() => Run(() => act(options), ref failure, options)));
-                            }
-                            else
-                            {
-                                f.BeginInvoke((Action)(() =>
-                                {
-                                    Run(() => { if (answer != null) answer(f); }, ref failure, null);
-                                    if (f.Visible) f.DialogResult = DialogResult.OK;
-                                }));
-                            }
-                            return;
-                        }
-                        if (++ticks > 400 && options != null) options.Close();
-                    };
-                    timer.Start();
-                    Get<ToolStripMenuItem>(main, "MI_Options").PerformClick();
-                    timer.Stop();
-                }
-            }
-            finally
-            {
-                main.Dispose();
+                    if (f is OptionsForm) act(options = (OptionsForm)f);
+                    else if (answer != null) answer(f);
+                });
             }
             Assert.NotNull(options);
-            if (failure != null) failure.Throw();
-        }
-
-        private static void Run(Action step, ref ExceptionDispatchInfo failure, Form closeOnFailure)
-        {
-            try
-            {
-                step();
-            }
-            catch (Exception ex)
-            {
-                if (failure == null) failure = ExceptionDispatchInfo.Capture(ex);
-                if (closeOnFailure != null) closeOnFailure.Close();
-            }
         }
 
         private static void Select(OptionsForm options, string page)

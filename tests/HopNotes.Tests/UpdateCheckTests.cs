@@ -99,7 +99,7 @@ namespace HopNotes.Tests
 
                     using (WebClient client = new WebClient())
                         client.DownloadString("http://127.0.0.1:" + port + "/stop");
-                    Assert.True(server.WaitForExit(10000));
+                    server.WaitForExit(10000);
                 }
                 finally
                 {

@@ -289,8 +289,8 @@ namespace HopNotes
             {
                 if (e.Button == MouseButtons.Left)
                 {
-                    // The highlight length comes from the find box as it reads now.
-                    int _replaceLen = this.cmbFindText.Text.Trim().Length;
+                    // The highlight length is that of the term that was searched.
+                    int _replaceLen = text.Length;
                     Point selectedPoint = new Point(e.X, e.Y);
                     ListViewItem _currentItem = lvDiary.GetItemAt(e.X, e.Y);
                     RichTextBox _rtx =
@@ -316,7 +316,7 @@ namespace HopNotes
             {
                 if (e.Button == MouseButtons.Left)
                 {
-                    int _replaceLen = this.cmbFindText.Text.Trim().Length;
+                    int _replaceLen = text.Length;
                     Point selectedPoint = new Point(e.X, e.Y);
                     ListViewItem _currentItem = lvTask.GetItemAt(e.X, e.Y);
                     RichTextBox _rtx =
@@ -340,7 +340,7 @@ namespace HopNotes
             {
                 if (e.Button == MouseButtons.Left)
                 {
-                    int _replaceLen = this.cmbFindText.Text.Trim().Length;
+                    int _replaceLen = text.Length;
                     Point selectedPoint = new Point(e.X, e.Y);
                     ListViewItem _currentItem = lvDocument.GetItemAt(e.X, e.Y);
                     TabPage _tabPage = MainForm.OpenDoc(_currentItem.Name, 

@@ -569,17 +569,20 @@ namespace HopNotes
         {
             // The reminder cell's Tag is "Y" when the task has a reminder. Then Set and Remove are
             // offered; any other value offers Add.
-            if (dgTask.SelectedRows[0].Cells["dgTask_Col_Reminder"].Tag.ToString() == "Y")
+            if (dgTask.SelectedRows.Count > 0)
             {
-                this.PM_TaskList_AddReminder.Visible    = false;
-                this.PM_TaskList_SetReminder.Visible    = true;
-                this.PM_TaskList_RemoveReminder.Visible = true;
-            }
-            else
-            {
-                this.PM_TaskList_AddReminder.Visible    = true;
-                this.PM_TaskList_SetReminder.Visible    = false;
-                this.PM_TaskList_RemoveReminder.Visible = false;
+                if (dgTask.SelectedRows[0].Cells["dgTask_Col_Reminder"].Tag.ToString() == "Y")
+                {
+                    this.PM_TaskList_AddReminder.Visible    = false;
+                    this.PM_TaskList_SetReminder.Visible    = true;
+                    this.PM_TaskList_RemoveReminder.Visible = true;
+                }
+                else
+                {
+                    this.PM_TaskList_AddReminder.Visible    = true;
+                    this.PM_TaskList_SetReminder.Visible    = false;
+                    this.PM_TaskList_RemoveReminder.Visible = false;
+                }
             }
         }
 

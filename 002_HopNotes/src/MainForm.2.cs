@@ -256,15 +256,15 @@ namespace HopNotes
 		private void ToolStripButtonGroup_CheckedChanged(object sender, EventArgs e)
 		{
 			ToolStripButton btn = (ToolStripButton)sender;
-			// The sender's new state is read first. Every other button in the group is then set to
-			// the opposite value.
+			// The sender's new state is read first. When it is checked, every other button in the
+			// group is unchecked; unchecking it leaves the others as they are.
 			bool oldValue = btn.Checked;
 			
 			Dictionary<string, ToolStripButton> btnGroup
 				= ToolStripButtonGroupNames[btn.Tag.ToString()];
 			foreach (KeyValuePair<string, ToolStripButton> kvp in btnGroup)
 			{
-				if (btn.Name != kvp.Key)
+				if (btn.Name != kvp.Key && oldValue)
 				{
 					// The handler is detached while a sibling is changed, so its CheckedChanged
 					// does not cascade back through the group.
@@ -306,7 +306,7 @@ namespace HopNotes
 				= ToolStripMenuItemGroupNames[btn.Tag.ToString()];
 			foreach (KeyValuePair<string, ToolStripMenuItem> kvp in btnGroup)
 			{
-				if (btn.Name != kvp.Key)
+				if (btn.Name != kvp.Key && oldValue)
 				{
 					// The handler is detached for the same reason as the toolbar group: to stop
 					// the siblings from re-triggering each other.

@@ -96,7 +96,7 @@ namespace HopNotes
                 dgvRow.DefaultCellStyle.ForeColor = Color.Black;
             }
             CRMDName = DocDao.GetCRMDName(Convert.ToInt32(row["CRMD"].ToString()));
-            DocType = StrUtil.Object2Date(row["TYPE"]);
+            DocType = row["TYPE"].ToString();
             dgvRow.Cells[1].Value = row["TITLE"].ToString();
             dgvRow.Cells[2].Value = CRMDName + (DocType == "" ? "" : " (" + DocType + ")");
             dgvRow.Cells[3].Value = StrUtil.Object2ShortDateTime(row["CRDT"]);
@@ -529,6 +529,10 @@ namespace HopNotes
                     b.Cursor = Cursors.Default;
                     b.Tag = "";
                     b.Enabled = false;
+                    // Today's white text goes back to its column's colour, taken from the cell
+                    // below it (or above it, in the last row).
+                    if (b.ForeColor == Color.White)
+                        b.ForeColor = mp.GetControlFromPosition(mp.GetColumn(b), mp.GetRow(b) < 6 ? mp.GetRow(b) + 1 : 5).ForeColor;
                 }
             }
             // When the caller passes no day map, only this month is queried. Keys are the REDT

@@ -357,9 +357,8 @@ namespace HopNotes
             else
                 cb.SelectedIndexChanged -= new EventHandler(toolCmbDocCatalogPaths_SelectedIndexChanged);
 
-            // This removes older copies of the same path so it appears only once. The loop stops
-            // above index 0, so the first entry is never checked here.
-            for (int i = cb.Items.Count - 1; i > 0; i--)
+            // This removes older copies of the same path so it appears only once.
+            for (int i = cb.Items.Count - 1; i >= 0; i--)
             {
                 if (cb.Items[i].ToString() == path)
                     cb.Items.RemoveAt(i);

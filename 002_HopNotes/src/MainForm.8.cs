@@ -893,9 +893,10 @@ namespace HopNotes
         {
             // The tab's Name holds the task id, which is joined to the content prefix to find the
             // task's editor by name.
-            TabPage tp = this.tabCtrlTask.SelectedTab; string ti = tp.Name;
+            TabPage tp = this.tabCtrlTask.SelectedTab;
             if (tp != null && tp.Controls.Count > 4)
             {
+                string ti = tp.Name;
                 saveFileDlg.Title = Shell.UI_String.DLG_TITLE_EXPORTTASK;
                 saveFileDlg.Filter = Shell.UI_String.FLR_SAVEDIALOG_EXPORTTASK;
                 if (tp.Text.EndsWith(" *"))

@@ -10,8 +10,8 @@ namespace HopNotes
 		void CMI_ExportDiary_Click(object sender, EventArgs e)
 		{
 			var p = tabCtrlDiary.SelectedTab;
-			string tid = p.Name;
 			if (p != null && p.Controls.Count > 0) {
+				string tid = p.Name;
 				saveFileDlg.Title = Shell.UI_String.DLG_TITLE_EXPORTDIARY;
 				saveFileDlg.Filter = Shell.UI_String.FLR_SAVEDIALOG_EXPORTDIARY;
 				// An unsaved tab's title ends with " *". Dropping those two characters suggests

@@ -797,8 +797,9 @@ namespace HopNotes
             DataRow row = dao.QueryDiary(btn.Tag.ToString());
 
             newdiaryform.Init(btn.Tag.ToString(),row["TOPIC"].ToString(), row["REDT"].ToString());
-            // The result is ignored, so the month cells are not refreshed after an edit.
-            newdiaryform.ShowDialog(this);            
+            // A saved edit shows the entry's new topic in the day description.
+            if (newdiaryform.ShowDialog(this) == DialogResult.Yes)
+                ShowDiaryDesc(btn.Tag.ToString());
         }
 
         private void MI_DeleteDiary_Click(object sender, System.EventArgs e)

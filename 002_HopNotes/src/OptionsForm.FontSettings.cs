@@ -28,9 +28,10 @@ namespace HopNotes
 						string path = Shell.UserIcons.AddImageFile(index, sourcePath);
 						AppConfig.Tools.Icons.DeleteIcon(index);
                         AppConfig.Tools.Icons.AddIcon(index, path);
-						// Loaded from the picked file, not the stored copy; one Image instance is
-						// shared by both lists.
-						Image image = Image.FromFile(sourcePath);
+						// Copied from the picked file, not the stored copy, so the file is not
+						// kept open; one Image instance is shared by both lists.
+						Image image;
+						using (Image picked = Image.FromFile(sourcePath)) image = new Bitmap(picked);
 						// Removing the key first keeps one image per icon index in the list.
 						imageList.Images.RemoveByKey(key);
 						imageList.Images.Add(key, image);

@@ -100,7 +100,7 @@ namespace HopNotes
                 }
                 else
                 {
-                    StreamReader sr = new StreamReader(fileName, System.Text.Encoding.Default);
+                    StreamReader sr = new StreamReader(fileName, System.Text.Encoding.UTF8);
                     string txt = null;
                     while ((txt = sr.ReadLine()) != null)
                     {

@@ -412,6 +412,10 @@ namespace HopNotes
             Dao.ReminderDao rDao = new Dao.ReminderDao();
             rDao.Remove(this.dgReminders.SelectedRows[0].Tag.ToString());
             this.dgReminders.Rows.Remove(this.dgReminders.SelectedRows[0]);
+            // With no row selected after the removal, the editor no longer shows a stored
+            // reminder, so it is cleared as for New.
+            if (this.dgReminders.SelectedRows.Count <= 0)
+                this.TS_Main_New_Click(sender, e);
         }
 
         private void dgReminders_SelectionChanged(object sender, EventArgs e)

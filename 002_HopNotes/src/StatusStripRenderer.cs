@@ -63,6 +63,7 @@ namespace HopNotes
             e.Graphics.FillRectangle(brush, 2, 2, tsb.Width - 3, tsb.Height - 3);
             e.Graphics.DrawRectangle(pen, 1, 1, tsb.Width - 2, tsb.Height - 2);
             brush.Dispose();
+            pen.Dispose();
         }
         protected override void OnRenderSeparator(ToolStripSeparatorRenderEventArgs e)
         {

@@ -330,5 +330,22 @@ namespace HopNotes.Tests
             Assert.Equal("", lv.Items[0].SubItems[1].Text);
             Assert.Equal("Tour plan", dao.GetDocByID(id)["TITLE"]);
         }
+
+        [Fact]
+        public void ANameReplacementOverTheLengthLimitIsRefusedAndTheHitIsStillLaidOut()
+        {
+            NewSeededDatabase();
+            using (Form form = new Form())
+            {
+                ListView lv = new ListView { View = View.Details, Dock = DockStyle.Fill };
+                lv.Columns.Add("", 100);
+                form.Controls.Add(lv);
+                form.Show();
+
+                Assert.Throws<UserException>(() => new TaskDao().FindByName("Task", lv, new string('x', 100)));
+
+                Assert.NotEqual(0, lv.Items[0].Bounds.Height);
+            }
+        }
     }
 }

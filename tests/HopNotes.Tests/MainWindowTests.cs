@@ -296,6 +296,58 @@ namespace HopNotes.Tests
         }
 
         [Fact]
+        public void TheDocumentListShowsTheWholeExtensionOfAnAttachedFile()
+        {
+            using (var form = StartAfterInit())
+            {
+                Get<ToolStripMenuItem>(form, "MainMI_DocumentView").PerformClick();
+                string file = Path.Combine(TestEnv.TempDir, "app.properties");
+                File.WriteAllBytes(file, new byte[] { 1 });
+
+                Answering(form, () => Get<ToolStripMenuItem>(form, "MM_File_NewDoc").PerformClick(), dialog =>
+                {
+                    var add = (AddDocForm)dialog;
+                    add.txtTitle.Text = "Settings";
+                    add.cmbCreateMode.SelectedIndex = 1;
+                    add.txtFilePath.Text = file;
+                    add.btnSave.PerformClick();
+                });
+
+                DataGridViewRow row = Get<DataGridView>(form, "dgDoc").Rows.Cast<DataGridViewRow>().Single(r => (string)r.Cells[1].Value == "Settings");
+                Assert.EndsWith("(.properties)", (string)row.Cells[2].Value);
+            }
+        }
+
+        [Fact]
+        public void ACatalogSelectedAgainIsListedOnceInThePathHistory()
+        {
+            using (var form = StartAfterInit())
+            {
+                Get<ToolStripMenuItem>(form, "MainMI_DocumentView").PerformClick();
+                Get<ToolStripMenuItem>(form, "MI_RefreshDocCatalog").PerformClick();
+                Get<ToolStripMenuItem>(form, "MainMI_TaskView").PerformClick();
+                Get<ToolStripMenuItem>(form, "MainMI_DocumentView").PerformClick();
+
+                Assert.Single(Get<ToolStripComboBox>(form, "toolCmbDocCatalogPaths").Items);
+            }
+        }
+
+        [Fact]
+        public void TheTaskListMenuOpensWithNoTaskSelected()
+        {
+            using (var form = StartAfterInit())
+            {
+                Get<ToolStripMenuItem>(form, "MainMI_TaskView").PerformClick();
+                var tasks = Get<DataGridView>(form, "dgTask");
+                tasks.ClearSelection();
+
+                Get<ContextMenuStrip>(form, "PM_TaskList").Show(tasks, 1, 1);
+
+                Assert.True(Get<ContextMenuStrip>(form, "PM_TaskList").Visible);
+            }
+        }
+
+        [Fact]
         public void EditDeleteRemovesTheSelectionOnly()
         {
             using (var form = StartAfterInit())

@@ -126,6 +126,23 @@ namespace HopNotes.Tests
         }
 
         [Fact]
+        public void AfterTheOnlyReminderIsDeletedSaveStoresTheEditorAsANewReminder()
+        {
+            DaoTests.NewSeededDatabase();
+            SaveReminder("Call back", SoonMinute(), false);
+            using (RemindersForm form = new RemindersForm())
+            {
+                form.Show();
+                ToolStrip ts = Find<ToolStrip>(form, "TS_Main");
+                ts.Items["TS_Main_Delete"].PerformClick();
+                Find<TextBox>(form, "txtTitle").Text = "Pay rent";
+                ts.Items["TS_Main_Save"].PerformClick();
+            }
+
+            Assert.Equal(new[] { "Pay rent" }, new ReminderDao().GetReminderAll().Rows.Cast<DataRow>().Select(r => r["TITLE"].ToString()));
+        }
+
+        [Fact]
         public void AWeeklyRepeatForTodaysWeekdayIsTheNextAlarm()
         {
             DaoTests.NewSeededDatabase();

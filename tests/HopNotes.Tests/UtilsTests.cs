@@ -4,6 +4,7 @@ using System.Globalization;
 using System.IO;
 using System.Threading;
 using HopNotes.Utils;
+using Microsoft.Win32;
 using Xunit;
 
 namespace HopNotes.Tests
@@ -61,6 +62,25 @@ namespace HopNotes.Tests
         {
             Assert.Equal(Color.FromArgb(12, 34, 56).ToArgb(), CommonUtil.ParseColor("12,34,56").ToArgb());
             Assert.Equal(SystemColors.WindowText.ToArgb(), CommonUtil.ParseColor("WindowText").ToArgb());
+        }
+
+        [Fact]
+        public void AFileTypeWithoutAProgIDOrOpenCommandHasNoOpenCommand()
+        {
+            string ext = "." + Guid.NewGuid().ToString("N"), progID = "HopNotes.Tests." + ext.Substring(1);
+            Registry.ClassesRoot.CreateSubKey(ext).Close();
+            try
+            {
+                Assert.Null(RegistryUtil.GetDefaultFileOpenCommand(ext));
+                Registry.ClassesRoot.CreateSubKey(ext).SetValue("", progID);
+                Registry.ClassesRoot.CreateSubKey(progID).Close();
+                Assert.Null(RegistryUtil.GetDefaultFileOpenCommand(ext));
+            }
+            finally
+            {
+                Registry.ClassesRoot.DeleteSubKeyTree(ext, false);
+                Registry.ClassesRoot.DeleteSubKeyTree(progID, false);
+            }
         }
     }
 }

@@ -19,6 +19,7 @@ namespace HopNotes.Components
 
         protected override void OnMouseMove(MouseEventArgs mevent)
         {
+            base.OnMouseMove(mevent);
             intX = Location.X;
             intY = Location.Y;
         }

@@ -226,6 +226,7 @@ namespace HopNotes.Dao
             pms[4].Value = crdt;
             pms[5].Value = crdt;
             SQLiteHelper.ExecuteNonQuery("insert into DIARY (ID,REDT,TOPIC,DATA,CRDT,MDDT) values (@ID,@REDT,@TOPIC,@DATA,@CRDT,@MDDT)", pms);
+            rtb.Dispose();
         }
     }
 }

@@ -340,23 +340,29 @@ namespace HopNotes.Dao
             if (dt.Rows.Count > 0)
             {
                 lv.BeginUpdate();
-                foreach (DataRow row in dt.Rows)
+                try
                 {
-                    ListViewItem item = lv.Items.Add((string)row["NAME"]);
-                    item.Name = (string)row["ID"];
-                    // Leaves the position column empty so the replacement label still falls into
-                    // the third column, as it does for content hits.
-                    item.SubItems.Add("");
-                    if (replacement != null)
+                    foreach (DataRow row in dt.Rows)
                     {
-                        // UpdateTaskName checks the new name's length and characters, so a
-                        // replacement that breaks those rules throws here. Rows already renamed
-                        // before the exception stay renamed.
-                        UpdateTaskName((string)row["ID"], ((string)row["NAME"]).Replace(name,replacement));
-                        item.SubItems.Add(UI_String.LBL_FIND_FORM_REPLACEMENT);
+                        ListViewItem item = lv.Items.Add((string)row["NAME"]);
+                        item.Name = (string)row["ID"];
+                        // Leaves the position column empty so the replacement label still falls into
+                        // the third column, as it does for content hits.
+                        item.SubItems.Add("");
+                        if (replacement != null)
+                        {
+                            // UpdateTaskName checks the new name's length and characters, so a
+                            // replacement that breaks those rules throws here. Rows already renamed
+                            // before the exception stay renamed, and the list still ends its update.
+                            UpdateTaskName((string)row["ID"], ((string)row["NAME"]).Replace(name,replacement));
+                            item.SubItems.Add(UI_String.LBL_FIND_FORM_REPLACEMENT);
+                        }
                     }
                 }
-                lv.EndUpdate();
+                finally
+                {
+                    lv.EndUpdate();
+                }
             }
             return dt.Rows.Count;
         }

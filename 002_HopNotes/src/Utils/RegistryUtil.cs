@@ -131,17 +131,17 @@ namespace HopNotes.Utils
 
         /// <summary>
         /// Resolves an extension such as ".txt" to its ProgID under HKCR, then reads that ProgID's
-        /// Shell\Open\Command default value; returns null if the extension or the ProgID key is
-        /// absent.
+        /// Shell\Open\Command default value; returns null if the extension, its ProgID, the ProgID
+        /// key or its command key is absent.
         /// </summary>
         public static string GetDefaultFileOpenCommand(string extFileName)
         {
             string strCommandLine = null;
             RegistryKey cmdFileType = Registry.ClassesRoot.OpenSubKey(extFileName);
-            if (cmdFileType != null)
+            if (cmdFileType != null && cmdFileType.GetValue("") != null)
             {
                 RegistryKey key = Registry.ClassesRoot.OpenSubKey((string)cmdFileType.GetValue(""));
-                if (key != null)
+                if (key != null && key.OpenSubKey(@"Shell\Open\Command") != null)
                 {
                     strCommandLine = (string)key.OpenSubKey(@"Shell\Open\Command").GetValue("");
                 }

@@ -250,13 +250,16 @@ namespace HopNotes.Components
 
         private void ColorPanel_Paint(object sender, PaintEventArgs e)
         {
-            Graphics g = this.CreateGraphics();
-            g.DrawLine(new Pen(Color.FromArgb(180, 180, 180)), 0, 0, this.Width - 1, 0);
-            g.DrawLine(new Pen(Color.FromArgb(180, 180, 180)), 0, 0, 0, this.Height - 1);
-            g.DrawLine(new Pen(Color.FromArgb(180, 180, 180)), 0, this.Height - 1, this.Width - 1, this.Height - 1);
-            // Coordinates stop at Width - 1 and Height - 1 so the grey border lands on the last
-            // visible pixel on each side.
-            g.DrawLine(new Pen(Color.FromArgb(180, 180, 180)), this.Width - 1, 0, this.Width - 1, this.Height - 1);
+            using (Graphics g = this.CreateGraphics())
+            using (Pen pen = new Pen(Color.FromArgb(180, 180, 180)))
+            {
+                g.DrawLine(pen, 0, 0, this.Width - 1, 0);
+                g.DrawLine(pen, 0, 0, 0, this.Height - 1);
+                g.DrawLine(pen, 0, this.Height - 1, this.Width - 1, this.Height - 1);
+                // Coordinates stop at Width - 1 and Height - 1 so the grey border lands on the last
+                // visible pixel on each side.
+                g.DrawLine(pen, this.Width - 1, 0, this.Width - 1, this.Height - 1);
+            }
         }
 
         private void ColorPanel_Leave(object sender, EventArgs e)

@@ -499,6 +499,7 @@ namespace HopNotes
                             p.CloseMainWindow();
                             p.Close();
                         }
+                        else p.Close();
                     }
                     catch
                     {

@@ -243,9 +243,7 @@ namespace HopNotes
                     Font sf = null;
                     float fsi = 0; int length = frtbox.SelectionLength;
                     // The scratch box holds only the selection, so indices 0..length-1 cover
-                    // exactly the selected characters. Each of the three size branches ends with
-                    // break, which stops this outer loop after the first character's size is
-                    // applied.
+                    // exactly the selected characters, and each one gets its next size.
                     for (int i = 0; i < length; i++)
                     {
                         rdlg.Select(i, 1);
@@ -256,12 +254,12 @@ namespace HopNotes
                             if (fsi < minSize)
                             {
                                 rdlg.SelectionFont = new Font(sf.FontFamily, minSize, System.Drawing.GraphicsUnit.Point);
-                                break;
+                                continue;
                             }
                             else if (fsi >= maxSize)
                             {
                                 rdlg.SelectionFont = new Font(sf.FontFamily, fsi + 8, System.Drawing.GraphicsUnit.Point);
-                                break;
+                                continue;
                             }
                             else
                             {
@@ -356,12 +354,12 @@ namespace HopNotes
                             {
                                 fLoweringSize = fsi - 2 < 1 ? 1 : (fsi - 2);
                                 rdlg.SelectionFont = new Font(sf.FontFamily, fLoweringSize, System.Drawing.GraphicsUnit.Point);
-                                break;
+                                continue;
                             }
                             else if (fsi > maxSize)
                             {
                                 rdlg.SelectionFont = new Font(sf.FontFamily, maxSize, System.Drawing.GraphicsUnit.Point);
-                                break;
+                                continue;
                             }
                             else
                             {
@@ -390,8 +388,8 @@ namespace HopNotes
             RichTextBoxEx rtbox = GetFocusedRichTextBox();
             if (rtbox != null)
             {
-                // This always turns bullets on; clicking again does not switch them off.
-                rtbox.SelectionBullet = true;
+                // Each click switches the bullets of the selection on or off.
+                rtbox.SelectionBullet = !rtbox.SelectionBullet;
             }
         }
 
@@ -473,9 +471,8 @@ namespace HopNotes
                 System.Drawing.Text.InstalledFontCollection insFonts = new System.Drawing.Text.InstalledFontCollection();
                 if (scf != null)
                 {
-                    // The new font is built from the family name and the old Size only, so bold,
-                    // italic and underline on the selection are dropped.
-                    rtbox.SelectionFont = new Font((string)CmbBoxFonts.SelectedItem, scf.Size);
+                    // The new font takes the family name and keeps the old size and style.
+                    rtbox.SelectionFont = new Font((string)CmbBoxFonts.SelectedItem, scf.Size, scf.Style);
                 }
                 else
                 {
@@ -494,7 +491,7 @@ namespace HopNotes
                         rdlg.Select(i, 1);
                         sf = rdlg.SelectionFont;
                         if (sf != null)
-                            rdlg.SelectionFont = new Font(fontname, sf.Size);
+                            rdlg.SelectionFont = new Font(fontname, sf.Size, sf.Style);
                     }
                     rdlg.Select(0, length);
                     rtbox.SelectedRtf = rdlg.SelectedRtf;
@@ -604,12 +601,10 @@ namespace HopNotes
                     db.InitBase();
                     db.InitDemo();
 
-                    // This leaves the base-only interface flag set to true after activating the
-                    // full interface.
                     if (this.onlyShowBaseInterface)
                     {
                         ActiveInterface(true);
-                        this.onlyShowBaseInterface = true;
+                        this.onlyShowBaseInterface = false;
                     }
 
                     // 启动提醒功能
@@ -637,7 +632,7 @@ namespace HopNotes
                     if (onlyShowBaseInterface)
                     {
                         ActiveInterface(true);
-                        this.onlyShowBaseInterface = true;
+                        this.onlyShowBaseInterface = false;
                     }
 
                     // 启动提醒功能

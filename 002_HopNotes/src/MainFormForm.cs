@@ -114,6 +114,7 @@ namespace HopNotes
                     TVTaskCatalog.SelectedNode = nodes[0];
                 }                
             }
+            newChildCatalogForm.Dispose();
         }
         //Event process MI_AddChildTaskCatalog_Click-------------End---------------
         //Event process MI_AddTaskRootCatalog_Click
@@ -138,6 +139,7 @@ namespace HopNotes
                 node.EnsureVisible();
                 TVTaskCatalog.SelectedNode = node;
             }
+            newTaskCatalogForm.Dispose();
         }
 
         //Event process MI_ModifyTasktCatalog_Click-------------Start---------------
@@ -186,6 +188,7 @@ namespace HopNotes
                     if (tabCtrlLeft.SelectedTab != tabPageTaskCatalog)
                         tabCtrlLeft.SelectedTab = tabPageTaskCatalog;
                 }
+                newTaskCatalogForm.Dispose();
             }
             else                            //Child Node
             {
@@ -218,6 +221,7 @@ namespace HopNotes
                     if (tabCtrlLeft.SelectedTab != tabPageTaskCatalog)
                         tabCtrlLeft.SelectedTab = tabPageTaskCatalog;
                 }
+                newTaskCatalogForm.Dispose();
             }
         }
         //Event process MI_ModifyTasktCatalog_Click-------------End---------------
@@ -349,6 +353,7 @@ namespace HopNotes
 
                 }
             }
+            ModifyTaskForm.Dispose();
         }
 
         private void PM_TaskList_OpenTask_Click(object sender, System.EventArgs e)
@@ -520,6 +525,7 @@ namespace HopNotes
                     }
                 }
             }
+            newform.Dispose();
         }
 
 
@@ -633,6 +639,7 @@ namespace HopNotes
                     OpenDoc(newDocForm.DocumentID, true, false);
                 }
             }
+            newDocForm.Dispose();
         }
 
         private void MainMI_AddDiary_Click(object sender, System.EventArgs e)
@@ -682,6 +689,7 @@ namespace HopNotes
                     tabCtrlLeft.SelectedTab = tabPageDiaryCatalog;
                 
             }            
+            newform.Dispose();
         }
         private void MI_AddDiary_Click(object sender, System.EventArgs e)
         {
@@ -800,6 +808,7 @@ namespace HopNotes
             // A saved edit shows the entry's new topic in the day description.
             if (newdiaryform.ShowDialog(this) == DialogResult.Yes)
                 ShowDiaryDesc(btn.Tag.ToString());
+            newdiaryform.Dispose();
         }
 
         private void MI_DeleteDiary_Click(object sender, System.EventArgs e)

@@ -98,16 +98,17 @@ namespace HopNotes
                 string n = (string)cmbIcons.Items[e.Index];
                 if ((e.State == (DrawItemState.NoAccelerator | DrawItemState.NoFocusRect)))
                 {
-                    e.Graphics.FillRectangle(new SolidBrush(Color.White), bounds);
+                    e.Graphics.FillRectangle(Brushes.White, bounds);
                     imageList.Draw(e.Graphics, bounds.Left, bounds.Top + 1, e.Index);
-                    e.Graphics.DrawString(n, font, new SolidBrush(Color.Black), bounds.Left + iconSize.Width, bounds.Top);
+                    e.Graphics.DrawString(n, font, Brushes.Black, bounds.Left + iconSize.Width, bounds.Top);
                     e.DrawFocusRectangle();
                 }
                 else
                 {
-                    e.Graphics.FillRectangle(new SolidBrush(Color.FromArgb(204, 232, 255)), bounds);
+                    using (SolidBrush brush = new SolidBrush(Color.FromArgb(204, 232, 255)))
+                        e.Graphics.FillRectangle(brush, bounds);
                     imageList.Draw(e.Graphics, bounds.Left, bounds.Top + 1, e.Index);
-                    e.Graphics.DrawString(n, font, new SolidBrush(Color.Black), bounds.Left + iconSize.Width, bounds.Top);
+                    e.Graphics.DrawString(n, font, Brushes.Black, bounds.Left + iconSize.Width, bounds.Top);
                     e.DrawFocusRectangle();
                 }
             }

@@ -625,8 +625,10 @@ namespace HopNotes
                     int newID = AppConfig.Tools.Icons.GetIconsUsed() + 1;
                     string Tag = newID.ToString();
                     // The image is loaded before the icon is copied and registered, so a file that
-                    // is not an image leaves nothing behind.
-                    Image img=Image.FromFile(iconfile);
+                    // is not an image leaves nothing behind. It is copied, so the file is not kept
+                    // open.
+                    Image img;
+                    using (Image picked = Image.FromFile(iconfile)) img = new Bitmap(picked);
                     AppConfig.Tools.Icons.AddIcon(newID, UserIcons.AddImageFile(newID, iconfile));
                     imageList.Images.Add(Tag, img);
                     ListViewItem lvi = lvIcons.Items.Add(Tag);

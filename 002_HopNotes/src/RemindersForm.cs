@@ -246,8 +246,10 @@ namespace HopNotes
             }
             else 
             {
-                // Here the type combo is locked, and TS_Main_New_Click also resets it to 0.
-                this.cmbTypes.SelectedIndex = 0;
+                // Here the type combo is locked, and TS_Main_New_Click also resets it to 0. A
+                // reminder already loaded by the constructor keeps its own type.
+                if (this.dgReminders.SelectedRows.Count <= 0)
+                    this.cmbTypes.SelectedIndex = 0;
                 this.cmbTypes.Enabled = false;
                 this.splitMain.SplitterWidth = 2;
             }

@@ -29,7 +29,8 @@ namespace HopNotes
             base.OnRenderToolStripBorder(e);
             // Drawn after the base border so the one-pixel top line across the full width stays
             // visible.
-            e.Graphics.DrawLine(new Pen(Themes.GetClr_SplitterBack()), 0, 0, e.AffectedBounds.Width, 0);
+            using (Pen pen = new Pen(Themes.GetClr_SplitterBack()))
+                e.Graphics.DrawLine(pen, 0, 0, e.AffectedBounds.Width, 0);
         }
         protected override void OnRenderButtonBackground(ToolStripItemRenderEventArgs e)
         {
@@ -69,7 +70,8 @@ namespace HopNotes
         {
             // The separator is a vertical line at x=3, running from y=1 to three pixels above the
             // item's bottom edge.
-            e.Graphics.DrawLine(new Pen(Themes.GetClr_SplitterBack()), 3, 1, 3, e.Item.Height - 3);
+            using (Pen pen = new Pen(Themes.GetClr_SplitterBack()))
+                e.Graphics.DrawLine(pen, 3, 1, 3, e.Item.Height - 3);
 
         }
 

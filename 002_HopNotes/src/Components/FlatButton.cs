@@ -27,46 +27,50 @@ namespace HopNotes.Components
         protected override void OnPaint(PaintEventArgs e)
         {
             base.OnPaint(e);
+            SolidBrush back = new SolidBrush(this.BackColor);
+            SolidBrush fore = new SolidBrush(this.ForeColor);
             // Capture is held while a mouse button is down on the control, so this branch draws
             // the pressed look.
             if (this.Capture)
             {
-                graph.FillRectangle(new SolidBrush(this.BackColor), 0, 0, 
+                graph.FillRectangle(back, 0, 0, 
                     getWidth(),getHeight());
                 graph.DrawString(this.Text, this.Font, 
-                    new SolidBrush(this.ForeColor), 10, 7);
-                graph.DrawRectangle(new Pen(Color.Black), 0, 0, 
+                    fore, 10, 7);
+                graph.DrawRectangle(Pens.Black, 0, 0, 
                     getWidth()-1, getHeight()-1);
             }
             else if (getInBounds())
             {
-                graph.FillRectangle(new SolidBrush(Color.Blue), 0, 0, 
+                graph.FillRectangle(Brushes.Blue, 0, 0, 
                     getWidth(),getHeight());
                 graph.DrawString(this.Text, this.Font, 
-                    new SolidBrush(this.ForeColor), 10, 7);
-                graph.DrawRectangle(new Pen(Color.Black), 0, 0, 
+                    fore, 10, 7);
+                graph.DrawRectangle(Pens.Black, 0, 0, 
                     getWidth() - 1, getHeight() - 1);
             }
             else
             {  
                 // The rest look uses two dark lines along the bottom and two along the right edge,
                 // one pixel apart, to form a shadow inside the bounds.
-                graph.DrawLine(new Pen(Color.Black), 
+                graph.DrawLine(Pens.Black, 
                     0, getHeight() - 2, getWidth() - 1, getHeight() - 2);
-                graph.DrawLine(new Pen(Color.Black), 
+                graph.DrawLine(Pens.Black, 
                     1, getHeight() - 1, getWidth(), getHeight() - 1);
-                graph.DrawLine(new Pen(Color.Black), 
+                graph.DrawLine(Pens.Black, 
                     getWidth() - 3, getHeight() - 2, 
                     getWidth() - 3, 0);
-                graph.DrawLine(new Pen(Color.Black), 
+                graph.DrawLine(Pens.Black, 
                     getWidth()-2, getHeight() - 1, getWidth() - 2, 0);
                 graph.DrawString(this.Text, this.Font, 
-                    new SolidBrush(this.ForeColor), 10, 7);
+                    fore, 10, 7);
                 // DrawRectangle's outline reaches one pixel past the size given. A 100x30 button
                 // is therefore outlined from 0..99 and 0..29.
-                graph.DrawRectangle(new Pen(Color.Black), 
+                graph.DrawRectangle(Pens.Black, 
                     0, 0, getWidth() - 1, getHeight() - 1);
             }
+            back.Dispose();
+            fore.Dispose();
         }
 
         protected override void OnClick(EventArgs e)
@@ -97,7 +101,8 @@ namespace HopNotes.Components
         {
             base.OnVisibleChanged(e);
             // OnPaint draws through this Graphics rather than e.Graphics, so painting depends on
-            // this having run at least once.
+            // this having run at least once. The one it replaces is released.
+            if (graph != null) graph.Dispose();
             graph = CreateGraphics();
         }
 

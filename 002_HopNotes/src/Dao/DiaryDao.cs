@@ -181,6 +181,7 @@ namespace HopNotes.Dao
                 }
                 lv.EndUpdate();
             }
+            rtb.Dispose();
             return count;
         }
         public int FindByRedt(string redt, ListView lv)

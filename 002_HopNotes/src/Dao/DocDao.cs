@@ -210,6 +210,7 @@ namespace HopNotes.Dao
                 }
                 lv.EndUpdate();
             }
+            rtb.Dispose();
             return rst;
         }
 

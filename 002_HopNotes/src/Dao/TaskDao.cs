@@ -325,6 +325,7 @@ namespace HopNotes.Dao
                 }
                 lv.EndUpdate();
             }
+            rtb.Dispose();
             return rst;
         }
 

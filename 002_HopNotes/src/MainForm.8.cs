@@ -471,8 +471,9 @@ namespace HopNotes
                 System.Drawing.Text.InstalledFontCollection insFonts = new System.Drawing.Text.InstalledFontCollection();
                 if (scf != null)
                 {
-                    // The new font takes the family name and keeps the old size and style.
-                    rtbox.SelectionFont = new Font((string)CmbBoxFonts.SelectedItem, scf.Size, scf.Style);
+                    // The new font is built from the family name and the old Size only, so bold,
+                    // italic and underline on the selection are dropped.
+                    rtbox.SelectionFont = new Font((string)CmbBoxFonts.SelectedItem, scf.Size);
                 }
                 else
                 {
@@ -491,7 +492,7 @@ namespace HopNotes
                         rdlg.Select(i, 1);
                         sf = rdlg.SelectionFont;
                         if (sf != null)
-                            rdlg.SelectionFont = new Font(fontname, sf.Size, sf.Style);
+                            rdlg.SelectionFont = new Font(fontname, sf.Size);
                     }
                     rdlg.Select(0, length);
                     rtbox.SelectedRtf = rdlg.SelectedRtf;

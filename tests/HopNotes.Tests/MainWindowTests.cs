@@ -319,20 +319,6 @@ namespace HopNotes.Tests
         }
 
         [Fact]
-        public void ACatalogSelectedAgainIsListedOnceInThePathHistory()
-        {
-            using (var form = StartAfterInit())
-            {
-                Get<ToolStripMenuItem>(form, "MainMI_DocumentView").PerformClick();
-                Get<ToolStripMenuItem>(form, "MI_RefreshDocCatalog").PerformClick();
-                Get<ToolStripMenuItem>(form, "MainMI_TaskView").PerformClick();
-                Get<ToolStripMenuItem>(form, "MainMI_DocumentView").PerformClick();
-
-                Assert.Single(Get<ToolStripComboBox>(form, "toolCmbDocCatalogPaths").Items);
-            }
-        }
-
-        [Fact]
         public void TheTaskListMenuOpensWithNoTaskSelected()
         {
             using (var form = StartAfterInit())

@@ -497,9 +497,8 @@ namespace HopNotes
                         if (!p.HasExited)
                         {
                             p.CloseMainWindow();
-                            p.Close();
                         }
-                        else p.Close();
+                        p.Close();
                     }
                     catch
                     {

@@ -138,12 +138,14 @@ namespace HopNotes.Utils
         {
             string strCommandLine = null;
             RegistryKey cmdFileType = Registry.ClassesRoot.OpenSubKey(extFileName);
-            if (cmdFileType != null && cmdFileType.GetValue("") != null)
+            string progID = cmdFileType == null ? null : (string)cmdFileType.GetValue("");
+            if (progID != null)
             {
-                RegistryKey key = Registry.ClassesRoot.OpenSubKey((string)cmdFileType.GetValue(""));
-                if (key != null && key.OpenSubKey(@"Shell\Open\Command") != null)
+                RegistryKey key = Registry.ClassesRoot.OpenSubKey(progID);
+                RegistryKey command = key == null ? null : key.OpenSubKey(@"Shell\Open\Command");
+                if (command != null)
                 {
-                    strCommandLine = (string)key.OpenSubKey(@"Shell\Open\Command").GetValue("");
+                    strCommandLine = (string)command.GetValue("");
                 }
             }
             return strCommandLine;

@@ -82,7 +82,7 @@ namespace HopNotes.Components
                 // entries of a row are read.
                 for (int j = 0; j < 9; j++)
                 {
-                    Button map = new Button()
+                    Button swatch = new Button()
                     {
                         Name = "N",
                         Text = "",
@@ -91,22 +91,22 @@ namespace HopNotes.Components
                         FlatStyle = FlatStyle.Flat
                     };
 
-                    map.FlatAppearance.BorderSize = 0;
-                    map.Width = 15;
-                    map.Height = 15;
+                    swatch.FlatAppearance.BorderSize = 0;
+                    swatch.Width = 15;
+                    swatch.Height = 15;
                     // There is a 19 px pitch for 15 px swatches. The last row (j = 8) sits at 28 +
                     // 152 = 180 and ends at 195, above the buttons at 199.
-                    map.Top = 28 + (j * 19);
+                    swatch.Top = 28 + (j * 19);
                     // The last column (i = 9) starts at 175 and ends at 190, which leaves a 4 px
                     // margin in the 194 px panel.
-                    map.Left = 4 + (i * 19);
+                    swatch.Left = 4 + (i * 19);
 
                     // The entries are "R, G, B" with spaces after the commas. Convert.ToInt32
                     // accepts the surrounding whitespace.
                     string[] rgb = clrList[j].Split(',');
-                    int p1 = Convert.ToInt32(rgb[0]);
-                    int p2 = Convert.ToInt32(rgb[1]);
-                    int p3 = Convert.ToInt32(rgb[2]);
+                    int red = Convert.ToInt32(rgb[0]);
+                    int green = Convert.ToInt32(rgb[1]);
+                    int blue = Convert.ToInt32(rgb[2]);
 
                     // The top cell of columns 1 to 9 takes a fixed colour in place of the table's
                     // first entry. Column 0 keeps its table value. The tooltip is built after
@@ -116,67 +116,67 @@ namespace HopNotes.Components
                         switch (i)
                         {
                             case 1:
-                                p1 = 239; p2 = 91; p3 = 156;
+                                red = 239; green = 91; blue = 156;
                                 break;
                             case 2:
-                                p1 = 78; p2 = 114; p3 = 184;
+                                red = 78; green = 114; blue = 184;
                                 break;
                             case 3:
-                                p1 = 0; p2 = 0; p3 = 255;
+                                red = 0; green = 0; blue = 255;
                                 break;
                             case 4:
-                                p1 = 0; p2 = 255; p3 = 0;
+                                red = 0; green = 255; blue = 0;
                                 break;
                             case 5:
-                                p1 = 178; p2 = 210; p3 = 53;
+                                red = 178; green = 210; blue = 53;
                                 break;
                             case 6:
-                                p1 = 255; p2 = 255; p3 = 0;
+                                red = 255; green = 255; blue = 0;
                                 break;
                             case 7:
-                                p1 = 244; p2 = 121; p3 = 32;
+                                red = 244; green = 121; blue = 32;
                                 break;
                             case 8:
-                                p1 = 240; p2 = 91; p3 = 114;
+                                red = 240; green = 91; blue = 114;
                                 break;
                             case 9:
-                                p1 = 255; p2 = 0; p3 = 0;
+                                red = 255; green = 0; blue = 0;
                                 break;
                         }
                     }
 
                     // FromArgb throws ArgumentException if any component is outside 0 to 255.
-                    map.BackColor = Color.FromArgb(p1, p2, p3);
+                    swatch.BackColor = Color.FromArgb(red, green, blue);
                     toolTip.SetToolTip(
-                        map,
-                        string.Format("{0:D},{1:D},{2:D}", p1, p2, p3)
+                        swatch,
+                        string.Format("{0:D},{1:D},{2:D}", red, green, blue)
                     );
-                    map.Click += new EventHandler(BtnSetColor_Click);
-                    this.Controls.Add(map);
+                    swatch.Click += new EventHandler(BtnSetColor_Click);
+                    this.Controls.Add(swatch);
                 }
             }
 
-            FlatButton btnTRANSPARENT = new FlatButton();
-            btnTRANSPARENT.Top = 199;
-            btnTRANSPARENT.Left = 4;
-            btnTRANSPARENT.Height = 25;
+            FlatButton btnTransparent = new FlatButton();
+            btnTransparent.Top = 199;
+            btnTransparent.Left = 4;
+            btnTransparent.Height = 25;
             // (194 - 12) / 2 = 91, so the second button starts at 99 and ends at 190, matching the
             // swatch margin.
-            btnTRANSPARENT.Width = (this.Width - 12) / 2;
-            btnTRANSPARENT.ForeColor = Themes.GetClr_ControlFore();
-            btnTRANSPARENT.Text = UI_String.PANEL_FORECOLOR_NOCOLOR;
-            btnTRANSPARENT.Click += new EventHandler(BtnSetTransparent_Click);
-            this.Controls.Add(btnTRANSPARENT);
+            btnTransparent.Width = (this.Width - 12) / 2;
+            btnTransparent.ForeColor = Themes.GetClr_ControlFore();
+            btnTransparent.Text = UI_String.PANEL_FORECOLOR_NOCOLOR;
+            btnTransparent.Click += new EventHandler(BtnSetTransparent_Click);
+            this.Controls.Add(btnTransparent);
 
-            FlatButton btnCLOSE = new FlatButton();
-            btnCLOSE.Top = 199;
-            btnCLOSE.Left = 8 + btnTRANSPARENT.Width;
-            btnCLOSE.Height = 25;
-            btnCLOSE.Width = btnTRANSPARENT.Width;
-            btnCLOSE.ForeColor = Themes.GetClr_ControlFore();
-            btnCLOSE.Text = UI_String.PANEL_FORECOLOR_CUSTOMIZE;
-            btnCLOSE.Click += new EventHandler(BtnClose_Click);
-            this.Controls.Add(btnCLOSE);
+            FlatButton btnCustomize = new FlatButton();
+            btnCustomize.Top = 199;
+            btnCustomize.Left = 8 + btnTransparent.Width;
+            btnCustomize.Height = 25;
+            btnCustomize.Width = btnTransparent.Width;
+            btnCustomize.ForeColor = Themes.GetClr_ControlFore();
+            btnCustomize.Text = UI_String.PANEL_FORECOLOR_CUSTOMIZE;
+            btnCustomize.Click += new EventHandler(BtnCustomize_Click);
+            this.Controls.Add(btnCustomize);
         }
 
         private void BtnSetTransparent_Click(object sender, EventArgs e)
@@ -216,7 +216,7 @@ namespace HopNotes.Components
             }
         }
 
-        private void BtnClose_Click(object sender, EventArgs e)
+        private void BtnCustomize_Click(object sender, EventArgs e)
         {
             // The panel hides before the modal dialog opens, and it stays hidden whether the
             // dialog is confirmed or cancelled.

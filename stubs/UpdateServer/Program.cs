@@ -1,7 +1,7 @@
 // Stand-in for the program's update server, which cannot be had: a small HTTP server on 127.0.0.1 that
-// answers the program's update check (MainForm.InsertToolsAndListMenus.cs AutoCheckLastVersion). It decrypts the posted body
-// with the program's own AESUtil and the key the program sends with, reads the version, and answers with
-// the releases in releases.json that are newer than it, or [] when there are none.
+// answers the program's update check (MainForm.InsertToolsAndListMenus.cs AutoCheckLastVersion). It
+// decrypts the posted body with the program's own AESUtil and the key the program sends with, reads the
+// version, and answers with the releases in releases.json that are newer than it, or [] when there are none.
 // Usage: mono UpdateServer.exe <port> [releases.json]; it stops on a request to /stop.
 using System;
 using System.Collections.Generic;

@@ -40,14 +40,14 @@ namespace HopNotes
         private System.ComponentModel.IContainer components = null;
 
         /// <summary>
-        /// Starts the main window. When aaa is true the form comes up hidden from the taskbar,
+        /// Starts the main window. When startupToSystemTray is true the form comes up hidden from the taskbar,
         /// fully transparent, so only the tray icon shows. Setup runs in a fixed order: environment
         /// and config, single-instance check, Shell.Init, designer controls, database open, then
         /// strings, lists, styles, and reminders last.
         /// </summary>
-        public MainForm(bool aaa)
+        public MainForm(bool startupToSystemTray)
         {
-            StartupToSystemTray = aaa;
+            StartupToSystemTray = startupToSystemTray;
 
             bool isFirstRun = false;
             // A non-empty "SD" value in the cache ini marks a first run. Its value is passed on to

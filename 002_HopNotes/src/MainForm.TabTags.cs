@@ -90,7 +90,7 @@ namespace HopNotes {
 	    public int GetCrmd() {
 		return crmd;
 	    }
-	    public string GetTypeA() {
+	    public string GetDocType() {
 		return type;
 	    }
 	    // **********************************************************************

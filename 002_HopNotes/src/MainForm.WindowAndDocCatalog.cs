@@ -451,7 +451,7 @@ namespace HopNotes
                         buffer = new byte[fs.Length];
                         fs.Read(buffer, 0, buffer.Length);
                     }
-                    dao.UpdateDoc(tag.GetID(), tag.GetCrmd(), tag.GetTypeA(), buffer);
+                    dao.UpdateDoc(tag.GetID(), tag.GetCrmd(), tag.GetDocType(), buffer);
                     if (tabPageDocList.Tag.ToString() == tag.GetCID())
                     {
                         DataRow drow = dao.GetDocByID(tag.GetID());

@@ -640,7 +640,7 @@ namespace HopNotes
                 return;
             CatalogDao dao = new CatalogDao();
             // 递归
-            string documentCondition = dao.DeleteCatalog(TVDocCatalog.SelectedNode.Name, CatalogDao.CatalogType.DOCUMENT);
+            string parentCatalogID = dao.DeleteCatalog(TVDocCatalog.SelectedNode.Name, CatalogDao.CatalogType.DOCUMENT);
             // After deleting a top-level catalog the selection moves to the first visible node if
             // one remains; for a child the parent is selected before the node is removed.
             if (node.Parent == null)

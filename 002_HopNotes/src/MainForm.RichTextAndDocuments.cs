@@ -81,13 +81,13 @@ namespace HopNotes
 				// are kept.
 				if (rtb.SelectedText.Length <= 0)
 					return;
-				int slen = rtb.SelectionStart;
-				RichTextBox rtb1 = RetrieveRichTextBox();  
+				int selStart = rtb.SelectionStart;
+				RichTextBox scratchRtb = RetrieveRichTextBox();  
 				  
 				// Copy the selected Rich Text Format (RTF)  
-				rtb1.Rtf = rtb.SelectedRtf;  
-				rtb1.Select(0, 1);
-				curFont = rtb1.SelectionFont;
+				scratchRtb.Rtf = rtb.SelectedRtf;  
+				scratchRtb.Select(0, 1);
+				curFont = scratchRtb.SelectionFont;
 				// The first character decides the direction for the whole selection. If it already
 				// has the style, the style is removed from every character; otherwise it is added
 				// to every character.
@@ -98,11 +98,11 @@ namespace HopNotes
 				int selLen = rtb.SelectionLength;
 				for (int i = 0; i < selLen; i++)
 				{
-					rtb1.Select(i, 1);
-					newFont = rtb1.SelectionFont;
+					scratchRtb.Select(i, 1);
+					newFont = scratchRtb.SelectionFont;
 					if(newFont != null)
 					{
-						rtb1.SelectionFont = new Font(newFont,
+						scratchRtb.SelectionFont = new Font(newFont,
 						                              (hasBitStyle) 
 						                              	? (newFont.Style & ~fontStyle)
 						                              	: (newFont.Style | fontStyle)
@@ -111,13 +111,13 @@ namespace HopNotes
 				}
 				// Reselect the whole range so SelectedRtf returns all the restyled characters, not
 				// just the last one.
-				rtb1.Select(0, selLen);
+				scratchRtb.Select(0, selLen);
 				
 				// Set Selection Rich Text  
-				rtb.SelectedRtf = rtb1.SelectedRtf;  
+				rtb.SelectedRtf = scratchRtb.SelectedRtf;  
 				// Replacing SelectedRtf moves the caret, so the original selection is restored
 				// afterwards.
-				rtb.Select(slen, selLen);
+				rtb.Select(selStart, selLen);
 			} 
 		}
 	
@@ -205,12 +205,12 @@ namespace HopNotes
 			try
 			{
 				string link = e.LinkText.Trim();
-				string link01 = link.Substring(0, Math.Min(12, link.Length)).ToLower();
-				if (link01.StartsWith("file://task#"))
+				string linkPrefix = link.Substring(0, Math.Min(12, link.Length)).ToLower();
+				if (linkPrefix.StartsWith("file://task#"))
 				{
 					OpenTask(link.Substring(12), true);
 				}
-				else if (link01.StartsWith("file://doc#"))
+				else if (linkPrefix.StartsWith("file://doc#"))
 				{
 					OpenDoc(link.Substring(11), true);
 				}
@@ -258,18 +258,18 @@ namespace HopNotes
 			ToolStripButton btn = (ToolStripButton)sender;
 			// The sender's new state is read first. When it is checked, every other button in the
 			// group is unchecked; unchecking it leaves the others as they are.
-			bool oldValue = btn.Checked;
+			bool isChecked = btn.Checked;
 			
 			Dictionary<string, ToolStripButton> btnGroup
 				= ToolStripButtonGroupNames[btn.Tag.ToString()];
 			foreach (KeyValuePair<string, ToolStripButton> kvp in btnGroup)
 			{
-				if (btn.Name != kvp.Key && oldValue)
+				if (btn.Name != kvp.Key && isChecked)
 				{
 					// The handler is detached while a sibling is changed, so its CheckedChanged
 					// does not cascade back through the group.
 					kvp.Value.CheckedChanged -= new System.EventHandler(this.ToolStripButtonGroup_CheckedChanged);
-					kvp.Value.Checked = !oldValue;
+					kvp.Value.Checked = !isChecked;
 					kvp.Value.CheckedChanged += new System.EventHandler(this.ToolStripButtonGroup_CheckedChanged);
 				}
 			}
@@ -300,18 +300,18 @@ namespace HopNotes
 		private void ToolStripMenuItemGroup_CheckedChanged(object sender, EventArgs e)
 		{
 			ToolStripMenuItem btn = (ToolStripMenuItem)sender;
-			bool oldValue = btn.Checked;
+			bool isChecked = btn.Checked;
 			
 			Dictionary<string, ToolStripMenuItem> btnGroup
 				= ToolStripMenuItemGroupNames[btn.Tag.ToString()];
 			foreach (KeyValuePair<string, ToolStripMenuItem> kvp in btnGroup)
 			{
-				if (btn.Name != kvp.Key && oldValue)
+				if (btn.Name != kvp.Key && isChecked)
 				{
 					// The handler is detached for the same reason as the toolbar group: to stop
 					// the siblings from re-triggering each other.
 					kvp.Value.CheckedChanged -= new System.EventHandler(this.ToolStripMenuItemGroup_CheckedChanged);
-					kvp.Value.Checked = !oldValue;
+					kvp.Value.Checked = !isChecked;
 					kvp.Value.CheckedChanged += new System.EventHandler(this.ToolStripMenuItemGroup_CheckedChanged);
 				}
 			}

@@ -396,11 +396,11 @@ namespace HopNotes {
 			}
 		}
 		private void TaskPrgs_ValueChanged(object sender, EventArgs e) {
-			Control oo = (Control)sender;
-			// Property controls are direct children of the TabPage, so oo.Parent is the page and
+			Control propertyControl = (Control)sender;
+			// Property controls are direct children of the TabPage, so propertyControl.Parent is the page and
 			// its Name is the task ID; the content editor is then found by prefix plus that ID,
 			// searching nested controls.
-			Control[] controlAry = oo.Parent.Controls.Find(RTBTASKCONTENT_PREFIX + oo.Parent.Name, true);
+			Control[] controlAry = propertyControl.Parent.Controls.Find(RTBTASKCONTENT_PREFIX + propertyControl.Parent.Name, true);
 			if (controlAry.Length > 0) {
 				// Any change to dates, state, priority or progress reuses the content editor's
 				// handler so the tab title gets the same modified marker.
@@ -495,9 +495,9 @@ namespace HopNotes {
 			if (tslTitle.Text.EndsWith(" *")) tslTitle.Text = tslTitle.Text.Substring(0, tslTitle.Text.Length - 2);
 			// Reselects the saved entry by its ID stored in the item Tag, which the list refresh
 			// placed there.
-			foreach (ListViewItem vo in lv.Items) {
-				if (vo.Tag.ToString() == taskDiaryID) {
-					vo.Selected = true;
+			foreach (ListViewItem item in lv.Items) {
+				if (item.Tag.ToString() == taskDiaryID) {
+					item.Selected = true;
 					break;
 				}
 			}
@@ -589,11 +589,11 @@ namespace HopNotes {
 			lv.BeginUpdate();
 			TaskDao taskDao = new TaskDao();
 			DataTable dt = taskDao.QueryTaskDiaryList(taskID);
-			Color backColor = Color.FromArgb(35, 23, 8);
+			Color foreColor = Color.FromArgb(35, 23, 8);
 			foreach (DataRow row in dt.Rows) {
 				// Each item keeps the diary row ID in Tag, used for opening and reselecting
 				// entries.
-				ListViewItem lvi = new ListViewItem(StrUtil.Object2Date(row["TDDT"])) { ForeColor = backColor, ImageIndex = 0, Tag = row["ID"].ToString() };
+				ListViewItem lvi = new ListViewItem(StrUtil.Object2Date(row["TDDT"])) { ForeColor = foreColor, ImageIndex = 0, Tag = row["ID"].ToString() };
 				ListViewItem.ListViewSubItem sub = lvi.SubItems.Add(StrUtil.Object2Date(row["CRDT"]));
 				sub = lvi.SubItems.Add(StrUtil.Object2Date(row["MDDT"]));
 				lv.Items.Add(lvi);

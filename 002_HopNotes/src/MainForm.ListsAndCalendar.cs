@@ -195,13 +195,13 @@ namespace HopNotes
         #region TaskListFunction
         private void RenderTaskRow(DataRow row, DataGridViewRow dgvRow)
         {
-            Color gColor = dgTask.BackgroundColor;
+            Color groupColor = dgTask.BackgroundColor;
             if (row["COLR"].ToString() != "")
             {
-                string[] gColorAry = row["COLR"].ToString().Split(',');
+                string[] groupColorAry = row["COLR"].ToString().Split(',');
                 // COLR is stored as "r,g,b", for example "255,204,0". An empty value leaves the
                 // grid background colour.
-                gColor = Color.FromArgb(Convert.ToInt32(gColorAry[0]), Convert.ToInt32(gColorAry[1]), Convert.ToInt32(gColorAry[2]));
+                groupColor = Color.FromArgb(Convert.ToInt32(groupColorAry[0]), Convert.ToInt32(groupColorAry[1]), Convert.ToInt32(groupColorAry[2]));
             }
             
             if (dgvRow == null) dgvRow = dgTask.Rows[dgTask.Rows.Add()];
@@ -223,8 +223,8 @@ namespace HopNotes
             string priority = row["PRIY"].ToString();
             dgvRow.Cells[1].Value = row["NAME"].ToString();
             dgvRow.Cells[2].Value = row["GRNA"].ToString();
-            dgvRow.Cells[2].Style.SelectionBackColor = gColor;
-            dgvRow.Cells[2].Style.BackColor = gColor;
+            dgvRow.Cells[2].Style.SelectionBackColor = groupColor;
+            dgvRow.Cells[2].Style.BackColor = groupColor;
             dgvRow.Cells[3].Value = UI_String.SMAP_TASK_PRIY[priority];
             switch (priority)
             {
@@ -411,7 +411,7 @@ namespace HopNotes
                 "DoubleBuffered",
                 System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance
                 ).SetValue(monthPanel, true, null);
-            panel.Controls.Add((Control)monthPanel);
+            panel.Controls.Add(monthPanel);
             //--create weekday label
             Font fontRow1 = new Font(AppConfig.UI.GetFontName(), 9F, FontStyle.Bold);
             Color color = Color.Black;
@@ -438,30 +438,30 @@ namespace HopNotes
             return panel;
         }
 
-        private void RefreshDiaryMonthPanel(Panel p, string month, Dictionary<string, string> days = null)
+        private void RefreshDiaryMonthPanel(Panel monthPanel, string month, Dictionary<string, string> diaryDays = null)
         {
             // The panel is named by its "yyyy-MM" month. Controls[0] is the title panel holding
             // the label, and Controls[1] is the day table, matching the order of adding in
             // CreateDiaryMonthPanel.
-            p.Name = month;
+            monthPanel.Name = month;
             
             DateTimeFormatInfo dtf = new DateTimeFormatInfo();
             // The pattern is set explicitly so that "yyyy-MM-01" parses the same way whatever the
             // current culture.
             dtf.ShortDatePattern = "yyyy-MM-dd";
             if (AppConfig.GetLanguage() == AppConfig.LANG_English)
-                p.Controls[0].Controls[0].Text = Convert.ToDateTime(month + "-01", dtf).ToString("Y");
+                monthPanel.Controls[0].Controls[0].Text = Convert.ToDateTime(month + "-01", dtf).ToString("Y");
             else 
             {
                 DateTime date = Convert.ToDateTime(month + "-01", dtf);
-                p.Controls[0].Controls[0].Text = date.ToString("yyyy年M月");
+                monthPanel.Controls[0].Controls[0].Text = date.ToString("yyyy年M月");
             }
-            p.Controls[1].Name = TABLE_MONTH_PREFIX + month;
-            RefreshDiaryMonthDayCells((TableLayoutPanel)p.Controls[1], month, days);
+            monthPanel.Controls[1].Name = TABLE_MONTH_PREFIX + month;
+            RefreshDiaryMonthDayCells((TableLayoutPanel)monthPanel.Controls[1], month, diaryDays);
         }
 
 
-        private void CreateDiaryMonthDayCells(TableLayoutPanel mp)
+        private void CreateDiaryMonthDayCells(TableLayoutPanel monthTable)
         {
             //add DayCell
             Button b = null;
@@ -479,22 +479,22 @@ namespace HopNotes
                         FlatStyle = FlatStyle.Flat 
                     };
                     b.FlatAppearance.BorderSize = 0;
-                    b.MouseDown += new MouseEventHandler(LabelDiaryDayLinkDtn_MouseDown);
+                    b.MouseDown += new MouseEventHandler(LabelDiaryDayLinkBtn_MouseDown);
                     b.Click += new System.EventHandler(LabelDiaryDayLinkBtn_Click);
-                    mp.Controls.Add(b, c, r);
+                    monthTable.Controls.Add(b, c, r);
                 }
             }
             //set weekday color
-            KeyValuePair<string, string> kv1 = UI_String.SMAP_WEEK_DAYS.First();
+            KeyValuePair<string, string> firstWeekDay = UI_String.SMAP_WEEK_DAYS.First();
             // Weekend columns follow the header order. Sunday-first puts red in column 0 and blue
             // in column 6. Monday-first puts red in column 6 and blue in column 5.
-            if (kv1.Key == "0")
+            if (firstWeekDay.Key == "0")
             {
                 for (int r = 1; r <= 6; r++)
                 {
-                    Control ctrl = mp.GetControlFromPosition(0, r);
+                    Control ctrl = monthTable.GetControlFromPosition(0, r);
                     ctrl.ForeColor = Color.FromArgb(255, 26, 64);
-                    ctrl = mp.GetControlFromPosition(6, r);
+                    ctrl = monthTable.GetControlFromPosition(6, r);
                     ctrl.ForeColor = AppConfig.MainBlue;
                 }
             }
@@ -502,23 +502,23 @@ namespace HopNotes
             {
                 for (int r = 1; r <= 6; r++)
                 {
-                    Control ctrl = mp.GetControlFromPosition(6, r);
+                    Control ctrl = monthTable.GetControlFromPosition(6, r);
                     ctrl.ForeColor = Color.FromArgb(255, 26, 64);
-                    ctrl = mp.GetControlFromPosition(5, r);
+                    ctrl = monthTable.GetControlFromPosition(5, r);
                     ctrl.ForeColor = AppConfig.MainBlue;
                 }
             }            
         }
 
-        private void RefreshDiaryMonthDayCells(TableLayoutPanel mp, string month, Dictionary<string, string> diaryDays = null)
+        private void RefreshDiaryMonthDayCells(TableLayoutPanel monthTable, string month, Dictionary<string, string> diaryDays = null)
         {            
             // Every cell is reset before the month is laid out, because panels are reused across
             // months and years. Weekday labels are named "W" + key and are skipped. Buttons get
             // Name "" and Enabled false, so cells outside the month stay blank and their click and
             // mouse handlers return early.
-            for (int c = mp.Controls.Count - 1; c >= 0; c--)
+            for (int c = monthTable.Controls.Count - 1; c >= 0; c--)
             {
-                Control ctrl = mp.Controls[c];
+                Control ctrl = monthTable.Controls[c];
                 if (!ctrl.Name.StartsWith("W"))
                 {
                     Button b = (Button)ctrl;
@@ -532,7 +532,7 @@ namespace HopNotes
                     // Today's white text goes back to its column's colour, taken from the cell
                     // below it (or above it, in the last row).
                     if (b.ForeColor == Color.White)
-                        b.ForeColor = mp.GetControlFromPosition(mp.GetColumn(b), mp.GetRow(b) < 6 ? mp.GetRow(b) + 1 : 5).ForeColor;
+                        b.ForeColor = monthTable.GetControlFromPosition(monthTable.GetColumn(b), monthTable.GetRow(b) < 6 ? monthTable.GetRow(b) + 1 : 5).ForeColor;
                 }
             }
             // When the caller passes no day map, only this month is queried. Keys are the REDT
@@ -554,49 +554,49 @@ namespace HopNotes
             DateTimeFormatInfo dtf = new DateTimeFormatInfo();
             dtf.ShortDatePattern = "yyyy-MM-dd";
             DateTime date = Convert.ToDateTime(month + "-01", dtf);
-            int ddofw = DateTimeUtil.GetDayOfWeek(date.DayOfWeek);
+            int firstDayOfWeek = DateTimeUtil.GetDayOfWeek(date.DayOfWeek);
             Button label = null;
-            int colIdx = 1;
+            int day = 1;
             int startWDay = 0;
             int startRow = 1;
             Color cellcolor = Color.Black;
             Color hasDiarycolor = Color.FromArgb(218, 254, 104);
-            string date1 = StrUtil.GetCurDate();
+            string today = StrUtil.GetCurDate();
             Font font = new Font(AppConfig.UI.GetFontName(), 9F);
 
-            KeyValuePair<string, string> kv1 = UI_String.SMAP_WEEK_DAYS.First();
+            KeyValuePair<string, string> firstWeekDay = UI_String.SMAP_WEEK_DAYS.First();
             // With a Sunday-first header (first key "0"), the weekday value is used directly as
             // the column. Otherwise the week starts on Monday, so value 0 moves to the last column
             // (6) and every other value shifts one column left. For example, 3 goes to column 2.
-            if (kv1.Key == "0")
+            if (firstWeekDay.Key == "0")
             {
-                startWDay = ddofw;
+                startWDay = firstDayOfWeek;
             }
             else
             {
-                if (ddofw == 0) startWDay = 6;
-                else startWDay = ddofw - 1;
+                if (firstDayOfWeek == 0) startWDay = 6;
+                else startWDay = firstDayOfWeek - 1;
             }
 
             string lablStrDate = "";
             // Days are filled left to right. After column 6 the cursor wraps to column 0 of the
             // next row. A 31-day month starting in column 6 reaches row 6, which is the last of
             // the six button rows.
-            for (colIdx = 1; colIdx <= days; colIdx++)
+            for (day = 1; day <= days; day++)
             {
                 // The weekday labels are added to the table first (Controls 0 to 6), followed by
                 // the 42 day buttons in row-major order, so the button at row r and column c sits
                 // at index r * 7 + c. For example, with startWDay 3 and startRow 1, day 1 lands at
                 // index 10. This only holds while CreateDiaryMonthPanel and
                 // CreateDiaryMonthDayCells keep that order of adding controls.
-                label = (Button)mp.Controls[startWDay + startRow * 7];
+                label = (Button)monthTable.Controls[startWDay + startRow * 7];
                 label.Enabled = true;
                 // The date string built here has the same "yyyy-MM-dd" form as the diaryDays keys
                 // and GetCurDate, so the ContainsKey and today comparisons below only match on
                 // that exact format.
-                lablStrDate=month + "-" + String.Format("{0:00}", colIdx);
+                lablStrDate=month + "-" + String.Format("{0:00}", day);
                 label.Name = lablStrDate;
-                label.Text = Convert.ToString(colIdx);
+                label.Text = Convert.ToString(day);
                 // A day with an entry keeps its diary ID in Tag. The click and right-click
                 // handlers treat an empty Tag as having no entry.
                 if (diaryDays.ContainsKey(lablStrDate))
@@ -607,7 +607,7 @@ namespace HopNotes
                 }
                 // Today's colours are applied after the entry colour, so today is shown in blue
                 // even when it has an entry.
-                if (lablStrDate == date1)
+                if (lablStrDate == today)
                 {
                     label.ForeColor = Color.White;
                     label.BackColor = Color.DodgerBlue;
@@ -710,7 +710,7 @@ namespace HopNotes
             }
         }
 
-        private void LabelDiaryDayLinkDtn_MouseDown(object sender, MouseEventArgs e)
+        private void LabelDiaryDayLinkBtn_MouseDown(object sender, MouseEventArgs e)
         {
             Button label = (Button)sender;
             if (label.Name == "" || label.Name == "N") return;

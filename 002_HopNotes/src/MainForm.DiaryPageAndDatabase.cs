@@ -158,13 +158,13 @@ namespace HopNotes
 			tsDiary.Paint += new PaintEventHandler(TS_Diary_Paint);
 			p_tslTitleDiaryList.Controls.Add(tsDiary);
 			
-			ToolStripLabel tslDocTitle = new ToolStripLabel();
-			tslDocTitle.BackColor = Color.Transparent;
-			tslDocTitle.Text = Shell.UI_String.TASK_DIARYVIEW_TITLE;
-			tslDocTitle.Font = new Font(AppConfig.UI.GetFontName(), Fixed_PanelTitle_FontSize, FontStyle.Bold);
+			ToolStripLabel tslDiaryListTitle = new ToolStripLabel();
+			tslDiaryListTitle.BackColor = Color.Transparent;
+			tslDiaryListTitle.Text = Shell.UI_String.TASK_DIARYVIEW_TITLE;
+			tslDiaryListTitle.Font = new Font(AppConfig.UI.GetFontName(), Fixed_PanelTitle_FontSize, FontStyle.Bold);
 			
 			tsDiary.Items.AddRange(new ToolStripItem[] {
-			                       	tslDocTitle
+			                       	tslDiaryListTitle
 			                       });
 			
 			
@@ -422,7 +422,7 @@ namespace HopNotes
 				
 				if(atf.ShowDialog(this)==DialogResult.Yes) {
 					RefreshDiaryTaskList(GetCurDiaryTaskListView(), diaryDate);
-					RefreshTaskDiaryList(GetCurTaskDiaryListView(), ((TabControl)tabCtrlTask).SelectedTab.Name);
+					RefreshTaskDiaryList(GetCurTaskDiaryListView(), tabCtrlTask.SelectedTab.Name);
 				}
 				return;
 			}
@@ -667,7 +667,7 @@ namespace HopNotes
 		/// Runs on the UI thread through the posted synchronization context; it recreates the popup
 		/// if it was closed and disposed before adding the reminders.
 		/// </summary>
-		private void OnConnected(Object state) {
+		private void ShowPopupReminders(Object state) {
 			try {
 				if (popupRemindersForm == null || popupRemindersForm.IsDisposed)
 				{ 
@@ -687,7 +687,7 @@ namespace HopNotes
 		private void OnAlarm(object sender, AlarmEventArgs e) {
 			// The alarm can fire off the UI thread, so the work is posted to the context captured
 			// in StartRemindersWatcher.
-			mainThreadSynContext.Post(OnConnected, e.PopupReminderVOs);
+			mainThreadSynContext.Post(ShowPopupReminders, e.PopupReminderVOs);
 		}
 		
 		private void StartRemindersWatcher() {
@@ -697,14 +697,14 @@ namespace HopNotes
 			PopupReminderVO[] arrPopupReminderVOs = new PopupReminderVO[dt.Rows.Count];
 			
 			for (int i = 0; i < dt.Rows.Count; i++) {
-				PopupReminderVO entertainment = new PopupReminderVO();
-				entertainment.ALCL = dt.Rows[i]["ALCL"].ToString();
-				entertainment.RID = dt.Rows[i]["ID"].ToString();
-				entertainment.Title = dt.Rows[i]["TITLE"].ToString();
-				entertainment.Type = Convert.ToInt32(dt.Rows[i]["TYPE"].ToString());
-				entertainment.TaskID = dt.Rows[i]["TaskID"].ToString();
+				PopupReminderVO reminder = new PopupReminderVO();
+				reminder.ALCL = dt.Rows[i]["ALCL"].ToString();
+				reminder.RID = dt.Rows[i]["ID"].ToString();
+				reminder.Title = dt.Rows[i]["TITLE"].ToString();
+				reminder.Type = Convert.ToInt32(dt.Rows[i]["TYPE"].ToString());
+				reminder.TaskID = dt.Rows[i]["TaskID"].ToString();
 
-				arrPopupReminderVOs[i] = entertainment;
+				arrPopupReminderVOs[i] = reminder;
 			}
 
 			if (popupRemindersForm == null)

@@ -238,27 +238,27 @@ namespace HopNotes
                     // The selection's RTF is copied into a scratch box so characters can be
                     // re-selected one at a time without disturbing the visible box or its
                     // selection.
-                    RichTextBox rdlg = RetrieveRichTextBox();
-                    rdlg.Rtf = frtbox.SelectedRtf;
+                    RichTextBox scratchBox = RetrieveRichTextBox();
+                    scratchBox.Rtf = frtbox.SelectedRtf;
                     Font sf = null;
-                    float fsi = 0; int length = frtbox.SelectionLength;
+                    float charSize = 0; int length = frtbox.SelectionLength;
                     // The scratch box holds only the selection, so indices 0..length-1 cover
                     // exactly the selected characters, and each one gets its next size.
                     for (int i = 0; i < length; i++)
                     {
-                        rdlg.Select(i, 1);
-                        sf = rdlg.SelectionFont;
-                        fsi = sf.SizeInPoints;
+                        scratchBox.Select(i, 1);
+                        sf = scratchBox.SelectionFont;
+                        charSize = sf.SizeInPoints;
                         if (sf != null)
                         {
-                            if (fsi < minSize)
+                            if (charSize < minSize)
                             {
-                                rdlg.SelectionFont = new Font(sf.FontFamily, minSize, System.Drawing.GraphicsUnit.Point);
+                                scratchBox.SelectionFont = new Font(sf.FontFamily, minSize, System.Drawing.GraphicsUnit.Point);
                                 continue;
                             }
-                            else if (fsi >= maxSize)
+                            else if (charSize >= maxSize)
                             {
-                                rdlg.SelectionFont = new Font(sf.FontFamily, fsi + 8, System.Drawing.GraphicsUnit.Point);
+                                scratchBox.SelectionFont = new Font(sf.FontFamily, charSize + 8, System.Drawing.GraphicsUnit.Point);
                                 continue;
                             }
                             else
@@ -267,9 +267,9 @@ namespace HopNotes
                                 {
                                     float fFontSize = float.Parse(fontsizelist[j].ToString());
                                     float fLargerFontSize = float.Parse(fontsizelist[j + 1].ToString());
-                                    if (fsi >= fFontSize && fsi < fLargerFontSize)
+                                    if (charSize >= fFontSize && charSize < fLargerFontSize)
                                     {
-                                        rdlg.SelectionFont = new Font(sf.FontFamily, fLargerFontSize, System.Drawing.GraphicsUnit.Point);
+                                        scratchBox.SelectionFont = new Font(sf.FontFamily, fLargerFontSize, System.Drawing.GraphicsUnit.Point);
                                         break;
                                     }
                                 }
@@ -279,8 +279,8 @@ namespace HopNotes
                     // The scratch box's contents are written back as one RTF block. The original
                     // start and length are then selected again, so the same range stays
                     // highlighted.
-                    rdlg.Select(0, length);
-                    frtbox.SelectedRtf = rdlg.SelectedRtf;
+                    scratchBox.Select(0, length);
+                    frtbox.SelectedRtf = scratchBox.SelectedRtf;
                     frtbox.Select(pos, length);
                 }
             }
@@ -337,28 +337,28 @@ namespace HopNotes
                     if (frtbox.SelectedText.Length <= 0)
                         return;
                     int pos = frtbox.SelectionStart;
-                    RichTextBox rdlg = RetrieveRichTextBox();
-                    rdlg.Rtf = frtbox.SelectedRtf;
+                    RichTextBox scratchBox = RetrieveRichTextBox();
+                    scratchBox.Rtf = frtbox.SelectedRtf;
                     Font sf = null;
-                    float fsi = 0; int length = frtbox.SelectionLength;
+                    float charSize = 0; int length = frtbox.SelectionLength;
                     for (int i = 0; i < length; i++)
                     {
-                        rdlg.Select(i, 1);
-                        sf = rdlg.SelectionFont;
-                        fsi = sf.SizeInPoints;
+                        scratchBox.Select(i, 1);
+                        sf = scratchBox.SelectionFont;
+                        charSize = sf.SizeInPoints;
                         if (sf != null)
                         {
                             // This is the same floor-of-1 rule as for a uniform selection, applied
                             // to the font of one character in the scratch box.
-                            if (fsi <= minSize)
+                            if (charSize <= minSize)
                             {
-                                fLoweringSize = fsi - 2 < 1 ? 1 : (fsi - 2);
-                                rdlg.SelectionFont = new Font(sf.FontFamily, fLoweringSize, System.Drawing.GraphicsUnit.Point);
+                                fLoweringSize = charSize - 2 < 1 ? 1 : (charSize - 2);
+                                scratchBox.SelectionFont = new Font(sf.FontFamily, fLoweringSize, System.Drawing.GraphicsUnit.Point);
                                 continue;
                             }
-                            else if (fsi > maxSize)
+                            else if (charSize > maxSize)
                             {
-                                rdlg.SelectionFont = new Font(sf.FontFamily, maxSize, System.Drawing.GraphicsUnit.Point);
+                                scratchBox.SelectionFont = new Font(sf.FontFamily, maxSize, System.Drawing.GraphicsUnit.Point);
                                 continue;
                             }
                             else
@@ -367,17 +367,17 @@ namespace HopNotes
                                 {
                                     float fFontSize = float.Parse(fontsizelist[j].ToString());
                                     float fLargerFontSize = float.Parse(fontsizelist[j + 1].ToString());
-                                    if (fsi > fFontSize && fsi <= fLargerFontSize)
+                                    if (charSize > fFontSize && charSize <= fLargerFontSize)
                                     {
-                                        rdlg.SelectionFont = new Font(sf.FontFamily, fFontSize, System.Drawing.GraphicsUnit.Point);
+                                        scratchBox.SelectionFont = new Font(sf.FontFamily, fFontSize, System.Drawing.GraphicsUnit.Point);
                                         break;
                                     }
                                 }
                             }
                         }
                     }
-                    rdlg.Select(0, length);
-                    frtbox.SelectedRtf = rdlg.SelectedRtf;
+                    scratchBox.Select(0, length);
+                    frtbox.SelectedRtf = scratchBox.SelectedRtf;
                     frtbox.Select(pos, length);
                 }
             }
@@ -480,8 +480,8 @@ namespace HopNotes
                     if (rtbox.SelectedText.Length <= 0)
                         return;
                     int pos = rtbox.SelectionStart;
-                    RichTextBox rdlg = RetrieveRichTextBox();
-                    rdlg.Rtf = rtbox.SelectedRtf;
+                    RichTextBox scratchBox = RetrieveRichTextBox();
+                    scratchBox.Rtf = rtbox.SelectedRtf;
                     string fontname = (string)CmbBoxFonts.SelectedItem;
                     Font sf = null; int length = rtbox.SelectionLength;
                     // For a mixed-font selection, each character keeps its own size while the
@@ -489,13 +489,13 @@ namespace HopNotes
                     // buttons.
                     for (int i = 0; i < length; i++)
                     {
-                        rdlg.Select(i, 1);
-                        sf = rdlg.SelectionFont;
+                        scratchBox.Select(i, 1);
+                        sf = scratchBox.SelectionFont;
                         if (sf != null)
-                            rdlg.SelectionFont = new Font(fontname, sf.Size);
+                            scratchBox.SelectionFont = new Font(fontname, sf.Size);
                     }
-                    rdlg.Select(0, length);
-                    rtbox.SelectedRtf = rdlg.SelectedRtf;
+                    scratchBox.Select(0, length);
+                    rtbox.SelectedRtf = scratchBox.SelectedRtf;
                     rtbox.Select(pos, length);
                 }
                 // Focus is returned to the editor so typing carries on in the text after picking
@@ -522,21 +522,21 @@ namespace HopNotes
                     if (rtbox.SelectedText.Length <= 0)
                         return;
                     int pos = rtbox.SelectionStart;
-                    RichTextBox rdlg = RetrieveRichTextBox();
-                    rdlg.Rtf = rtbox.SelectedRtf;
+                    RichTextBox scratchBox = RetrieveRichTextBox();
+                    scratchBox.Rtf = rtbox.SelectedRtf;
                     float fontsize = float.Parse(CmbFontSize.SelectedItem.ToString());
                     Font sf = null; int length = rtbox.SelectionLength;
                     // Each character keeps its own family and only the size is changed, so a
                     // mixed-font selection keeps its fonts.
                     for (int i = 0; i < length; i++)
                     {
-                        rdlg.Select(i, 1);
-                        sf = rdlg.SelectionFont;
+                        scratchBox.Select(i, 1);
+                        sf = scratchBox.SelectionFont;
                         if (sf != null)
-                            rdlg.SelectionFont = new Font(sf.FontFamily, fontsize, GraphicsUnit.Point);
+                            scratchBox.SelectionFont = new Font(sf.FontFamily, fontsize, GraphicsUnit.Point);
                     }
-                    rdlg.Select(0, length);
-                    rtbox.SelectedRtf = rdlg.SelectedRtf;
+                    scratchBox.Select(0, length);
+                    rtbox.SelectedRtf = scratchBox.SelectedRtf;
                     rtbox.Select(pos, length);
                 }
                 rtbox.Focus();

@@ -758,10 +758,10 @@ namespace HopNotes
                     TVDocCatalog.Nodes.Add(nNode);
                 else
                 {
-                    TreeNode[] temp = TVDocCatalog.Nodes.Find(moveDlg.NewParentID, true);
-                    if (temp.Length > 0)
+                    TreeNode[] parentNodes = TVDocCatalog.Nodes.Find(moveDlg.NewParentID, true);
+                    if (parentNodes.Length > 0)
                     {
-                        temp[0].Nodes.Add(nNode);
+                        parentNodes[0].Nodes.Add(nNode);
                         nNode.EnsureVisible();
                     }
                 }
@@ -789,10 +789,10 @@ namespace HopNotes
                     TVTaskCatalog.Nodes.Add(nNode);
                 else
                 {
-                    TreeNode[] temp = TVTaskCatalog.Nodes.Find(moveDlg.NewParentID, true);
-                    if (temp.Length > 0)
+                    TreeNode[] parentNodes = TVTaskCatalog.Nodes.Find(moveDlg.NewParentID, true);
+                    if (parentNodes.Length > 0)
                     {
-                        temp[0].Nodes.Add(nNode);
+                        parentNodes[0].Nodes.Add(nNode);
                         nNode.EnsureVisible();
                     }
                 }
@@ -892,7 +892,7 @@ namespace HopNotes
             TabPage tp = this.tabCtrlTask.SelectedTab;
             if (tp != null && tp.Controls.Count > 4)
             {
-                string ti = tp.Name;
+                string taskId = tp.Name;
                 saveFileDlg.Title = Shell.UI_String.DLG_TITLE_EXPORTTASK;
                 saveFileDlg.Filter = Shell.UI_String.FLR_SAVEDIALOG_EXPORTTASK;
                 if (tp.Text.EndsWith(" *"))
@@ -904,7 +904,7 @@ namespace HopNotes
                     string fileName = saveFileDlg.FileName;
                     if (fileName != "")
                     {
-                        RichTextBoxEx rtbEx = (RichTextBoxEx)tp.Controls.Find(RTBTASKCONTENT_PREFIX + ti, true)[0];
+                        RichTextBoxEx rtbEx = (RichTextBoxEx)tp.Controls.Find(RTBTASKCONTENT_PREFIX + taskId, true)[0];
                         if (fileName.ToUpper().EndsWith(".TXT"))
                             rtbEx.SaveFile(saveFileDlg.FileName, System.Windows.Forms.RichTextBoxStreamType.PlainText);
                         else

@@ -722,7 +722,7 @@ namespace HopNotes
         {
             // Character 8 is Backspace. It is allowed through along with digits so the progress
             // field can still be edited, and every other key is swallowed.
-            if (e.KeyChar != (char)8 && !char.IsDigit(e.KeyChar))
+            if (e.KeyChar != (char)Keys.Back && !char.IsDigit(e.KeyChar))
             {
                 e.Handled = true;
             }

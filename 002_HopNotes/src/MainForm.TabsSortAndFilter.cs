@@ -11,7 +11,7 @@ namespace HopNotes
 		{
 			var p = tabCtrlDiary.SelectedTab;
 			if (p != null && p.Controls.Count > 0) {
-				string tid = p.Name;
+				string diaryId = p.Name;
 				saveFileDlg.Title = Shell.UI_String.DLG_TITLE_EXPORTDIARY;
 				saveFileDlg.Filter = Shell.UI_String.FLR_SAVEDIALOG_EXPORTDIARY;
 				// An unsaved tab's title ends with " *". Dropping those two characters suggests
@@ -27,7 +27,7 @@ namespace HopNotes
 					if (path != ""){
 						// The content box is named with the diary content prefix followed by the
 						// tab's Name, so the tab Name is what ties a tab to its entry.
-						var rtb = (RichTextBoxEx)p.Controls.Find(RTBDIARYCONTENT_PREFIX + tid, true)[0];
+						var rtb = (RichTextBoxEx)p.Controls.Find(RTBDIARYCONTENT_PREFIX + diaryId, true)[0];
 						// The extension check is case-insensitive because both sides are
 						// upper-cased, so "note.TxT" is exported as plain text. Any other
 						// extension, or none, gets rich text.
@@ -63,32 +63,32 @@ namespace HopNotes
 			// SelectedTab is null when no tab is left. When no content box is found, focus goes to
 			// the list view instead.
 			if(tabCtrlDoc.SelectedTab == null) return;
-			var ctj = tabCtrlDoc.SelectedTab.Controls.Find(RTBDOCCONTENT_PREFIX + tabCtrlDoc.SelectedTab.Name, true);
-			if (ctj.Length > 0) {
-				ctj[0].Focus();
+			var matches = tabCtrlDoc.SelectedTab.Controls.Find(RTBDOCCONTENT_PREFIX + tabCtrlDoc.SelectedTab.Name, true);
+			if (matches.Length > 0) {
+				matches[0].Focus();
 			}else{
-				ctj = tabCtrlDoc.SelectedTab.Controls.Find("LVDocList", true);
-				if (ctj.Length > 0) ctj[0].Focus();
+				matches = tabCtrlDoc.SelectedTab.Controls.Find("LVDocList", true);
+				if (matches.Length > 0) matches[0].Focus();
 			}
 		}
 		void tabCtrlTask_SelectedIndexChanged(object sender, EventArgs e)
 		{
 			if(tabCtrlTask.SelectedTab == null) return;
-			var ctj = tabCtrlTask.SelectedTab.Controls.Find(RTBTASKCONTENT_PREFIX + tabCtrlTask.SelectedTab.Name, true);
-			if (ctj.Length > 0) {
-				ctj[0].Focus();
+			var matches = tabCtrlTask.SelectedTab.Controls.Find(RTBTASKCONTENT_PREFIX + tabCtrlTask.SelectedTab.Name, true);
+			if (matches.Length > 0) {
+				matches[0].Focus();
 			}else{
-				ctj = tabCtrlTask.SelectedTab.Controls.Find("LVTaskList", true);
-				if (ctj.Length > 0) ctj[0].Focus();
+				matches = tabCtrlTask.SelectedTab.Controls.Find("LVTaskList", true);
+				if (matches.Length > 0) matches[0].Focus();
 			}
 		}
 		void tabCtrlDiary_SelectedIndexChanged(object sender, EventArgs e)
 		{
 			if(tabCtrlDiary.SelectedTab == null) return;
 			// Diary tabs have no list fallback, so focus moves only when a content box exists.
-			var ctj = tabCtrlDiary.SelectedTab.Controls.Find(RTBDIARYCONTENT_PREFIX + tabCtrlDiary.SelectedTab.Name, true);
-			if (ctj.Length > 0) {
-				ctj[0].Focus();
+			var matches = tabCtrlDiary.SelectedTab.Controls.Find(RTBDIARYCONTENT_PREFIX + tabCtrlDiary.SelectedTab.Name, true);
+			if (matches.Length > 0) {
+				matches[0].Focus();
 			}
 		}
 		

@@ -644,13 +644,13 @@ namespace HopNotes
 		}
 		void PM_DocTab_LocateListItem_Click(object sender, EventArgs e)
 		{
-			var p = (DocumentTag)tabCtrlDoc.SelectedTab.Tag;
+			var docTag = (DocumentTag)tabCtrlDoc.SelectedTab.Tag;
 			// If the list shows another catalog, the item id is stored and the catalog node is
 			// selected, so the item can be located once that list loads. Otherwise the item is
 			// located right away and the list tab is brought forward.
-			if(tabPageDocList.Tag.ToString() != p.GetCID()){
+			if(tabPageDocList.Tag.ToString() != docTag.GetCID()){
 				locateDocItemID = tabCtrlDoc.SelectedTab.Name;
-				var nodes = TVDocCatalog.Nodes.Find(p.GetCID(), true);
+				var nodes = TVDocCatalog.Nodes.Find(docTag.GetCID(), true);
 				if(nodes.Length > 0){
 					nodes[0].EnsureVisible();
 					TVDocCatalog.SelectedNode = nodes[0];

@@ -204,7 +204,7 @@ namespace HopNotes
         /// </summary>
         /// <param name="source"></param>
         /// <param name="e"></param>
-        private void OnProcess(object source, FileSystemEventArgs e)
+        private void OnConfigFileChanged(object source, FileSystemEventArgs e)
         {
         
             // Specify what is done when a file is changed, created, or deleted.

@@ -445,12 +445,12 @@ namespace HopNotes
                 Save();
             }
 
-            public delegate void Delegate1(); 
+            public delegate void AfterSaveCallback(); 
             /// <summary>
             /// Saves first and only then runs the callback, so the callback sees the new path
             /// already on disk.
             /// </summary>
-            public static void SetDBPath( Delegate1 d, string dbPath, string pwd )
+            public static void SetDBPath( AfterSaveCallback afterSave, string dbPath, string pwd )
             {
                 root.SelectSingleNode( "DB/DBPath" ).InnerText = dbPath;
 
@@ -460,7 +460,7 @@ namespace HopNotes
                 attr.InnerText = pwd;
 
                 Save();
-                d();
+                afterSave();
             }
             
             /// <summary>

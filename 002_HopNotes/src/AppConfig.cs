@@ -1455,13 +1455,13 @@ namespace HopNotes
                 {
                     Dictionary<string, string> list = new Dictionary<string, string>();
 
-                    XmlNodeList iconValues = root.SelectNodes("Tools/Icons/Icon");
+                    XmlNodeList iconNodes = root.SelectNodes("Tools/Icons/Icon");
    
-                    foreach( XmlNode idxValue in iconValues )
+                    foreach( XmlNode iconNode in iconNodes )
                     {
-                        if ( idxValue.InnerText != "" )
+                        if ( iconNode.InnerText != "" )
                         {
-                            list.Add( idxValue.Attributes["idx"].InnerText, idxValue.InnerText );
+                            list.Add( iconNode.Attributes["idx"].InnerText, iconNode.InnerText );
                         }
                     }
 

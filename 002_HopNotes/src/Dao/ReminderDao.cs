@@ -85,7 +85,7 @@ namespace HopNotes.Dao
                 new SQLiteParameter("@TASKID", DbType.String, 32)};
             // The task's RID is pointed at the new reminder, so a task links to one reminder at
             // most; any earlier reminder is no longer referenced from the task.
-            upms[0].Value = (string)pms[0].Value;
+            upms[0].Value = pms[0].Value;
             upms[1].Value = taskID == null ? "" : taskID;
             // With an empty or unknown task ID no task row matches, and the reminder is stored
             // without a link.
@@ -309,8 +309,7 @@ namespace HopNotes.Dao
             };
             SQLiteHelper.BatchExecuteNonQuery(sqls);
             // Returns an empty table when nothing falls due within the window.
-            DataTable dt = SQLiteHelper.GetDataTable("select R.*, T.ALCL from REMINDERS R, REMINDERS_TMP T where R.ID=T.RID");
-            return dt;
+            return SQLiteHelper.GetDataTable("select R.*, T.ALCL from REMINDERS R, REMINDERS_TMP T where R.ID=T.RID");
         }
 
         /// <summary>

@@ -71,8 +71,7 @@ namespace HopNotes.Dao
             // are allowed through. Any other value is dropped silently and the rows come back in
             // no set order.
             if (orderBy != null && Regex.IsMatch(orderBy, @"^[\w\s.,]+$")) sql += " order by " + orderBy;
-            DataTable dt = SQLiteHelper.GetDataTable(sql, paras.ToArray());
-            return dt;
+            return SQLiteHelper.GetDataTable(sql, paras.ToArray());
         }
        
         /// <summary>
@@ -216,14 +215,12 @@ namespace HopNotes.Dao
         public DataTable QueryTaskDiaryList(string taskID)
         {
             // Diary entries come back in order of their diary date, TDDT.
-            DataTable dt = SQLiteHelper.GetDataTable("select ID,TID,TDDT,CRDT,MDDT from TASK_DIARY where TID=@TID order by TDDT", new SQLiteParameter[] { new SQLiteParameter("@TID", taskID) });
-            return dt;
+            return SQLiteHelper.GetDataTable("select ID,TID,TDDT,CRDT,MDDT from TASK_DIARY where TID=@TID order by TDDT", new SQLiteParameter[] { new SQLiteParameter("@TID", taskID) });
         }
 
         public DataTable QueryTaskDiaryContent(string id)
         {
-            DataTable dt = SQLiteHelper.GetDataTable("select ID,TDDT,DATA from TASK_DIARY where ID=@ID", new SQLiteParameter[] { new SQLiteParameter("@ID", id) });
-            return dt;
+            return SQLiteHelper.GetDataTable("select ID,TDDT,DATA from TASK_DIARY where ID=@ID", new SQLiteParameter[] { new SQLiteParameter("@ID", id) });
         }
 
         /// <summary>
@@ -260,8 +257,7 @@ namespace HopNotes.Dao
         {
             // Falls back to CRDT when MDDT is null, and keeps the first 19 characters. For
             // example, "2020-01-02 03:04:05.123" becomes "2020-01-02 03:04:05".
-            DataTable dt = SQLiteHelper.GetDataTable("select TDDT,DATA,substr(ifnull(MDDT,CRDT),1,19) MDDT from TASK_DIARY where TID=@TID order by TDDT", new SQLiteParameter[] { new SQLiteParameter("@TID", taskID) });
-            return dt;
+            return SQLiteHelper.GetDataTable("select TDDT,DATA,substr(ifnull(MDDT,CRDT),1,19) MDDT from TASK_DIARY where TID=@TID order by TDDT", new SQLiteParameter[] { new SQLiteParameter("@TID", taskID) });
         }
 
         /// <summary>
@@ -371,8 +367,7 @@ namespace HopNotes.Dao
         public DataTable GetGroupList()
         {
             // Groups are listed in GRNO order.
-            DataTable dt = SQLiteHelper.GetDataTable("select ID,GRNO,GRNA,COLR from TASK_GROUP order by GRNO");
-            return dt;
+            return SQLiteHelper.GetDataTable("select ID,GRNO,GRNA,COLR from TASK_GROUP order by GRNO");
         }
 
         /// <summary>

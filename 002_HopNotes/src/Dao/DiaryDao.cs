@@ -22,9 +22,9 @@ namespace HopNotes.Dao
         public string AddDiary(string date, string topic)
         {
             //已存在
-            object tmp = SQLiteHelper.ExecuteScalar("select ID from DIARY where REDT=@REDT", new SQLiteParameter[] { new SQLiteParameter("@REDT", date) });
+            object existingID = SQLiteHelper.ExecuteScalar("select ID from DIARY where REDT=@REDT", new SQLiteParameter[] { new SQLiteParameter("@REDT", date) });
             // One entry per date: an existing REDT returns null and nothing is inserted.
-            if (tmp != null) return null;
+            if (existingID != null) return null;
             SQLiteParameter[] ps ={
                                   new SQLiteParameter("@ID",DbType.String,32),
                                   new SQLiteParameter("@REDT",DbType.String,10),
@@ -136,7 +136,7 @@ namespace HopNotes.Dao
                 lv.BeginUpdate();
                 foreach (DataRow dr in dt.Rows)
                 {
-                    int isReplace = 0;
+                    int matches = 0;
                     //正常查找
                     if (!dr["DATA"].Equals(System.DBNull.Value))
                     {
@@ -149,7 +149,7 @@ namespace HopNotes.Dao
                         while (!isLast && CommonUtil.FindAndSelect(rtb, text, rtb.SelectionStart + rtb.SelectionLength, rtbf) != -1)
                         {
                             count++;
-                            isReplace++;
+                            matches++;
                             ListViewItem item = lv.Items.Add((string)dr["REDT"]);
                             item.Name = (string)dr["REDT"];
                             // Shows the match offset counted from 1, e.g. a match at offset 0
@@ -169,7 +169,7 @@ namespace HopNotes.Dao
                         }
                     }
                     //替换
-                    if (isReplace > 0 && replacement != null)
+                    if (matches > 0 && replacement != null)
                     {
                         // An entry is written back only when it had at least one match and
                         // replacement was given, so entries with no matches keep their stored

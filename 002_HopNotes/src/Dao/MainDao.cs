@@ -83,8 +83,8 @@ namespace HopNotes.Dao
 
             string crdt2 = StrUtil.GetCurDate();
 
-            string cgtl = "My pictures";
-            string tgtl = "Daily routine";
+            string docCatalogTitle = "My pictures";
+            string taskCatalogTitle = "Daily routine";
 
             string desc = "This is a document catalog sample";
             string tdesc = "This is a task catalog sample";
@@ -108,8 +108,8 @@ namespace HopNotes.Dao
             // every other language gets English.
             if (AppConfig.GetLanguage() == AppConfig.LANG_Chinese)
             {
-                cgtl = "我的图片";
-                tgtl = "日常事务";
+                docCatalogTitle = "我的图片";
+                taskCatalogTitle = "日常事务";
 
                 desc = "这是一个文档目录示例";
                 tdesc = "这是一个任务目录示例";
@@ -132,8 +132,8 @@ namespace HopNotes.Dao
             // These titles and descriptions are joined straight into the SQL, so each sample text
             // must not contain a single quote.
             string[] sqls = new string[]  {
-                "insert into CATALOG (ID,PID,TITLE,TYPE,DESC,CRDT,MDDT,SORT,CC,ICON) values ('"+cid+"','N','"+cgtl+"','DOCUMENT','"+desc+"','" + crdt + "','"+crdt+"',0, 0, 0)",
-                "insert into CATALOG (ID,PID,TITLE,TYPE,DESC,CRDT,MDDT,SORT,CC,ICON) values ('" + cid2 + "','N','" + tgtl + "','TASK','" + tdesc + "','"+crdt+"','"+crdt+"',0, 0, 2)"
+                "insert into CATALOG (ID,PID,TITLE,TYPE,DESC,CRDT,MDDT,SORT,CC,ICON) values ('"+cid+"','N','"+docCatalogTitle+"','DOCUMENT','"+desc+"','" + crdt + "','"+crdt+"',0, 0, 0)",
+                "insert into CATALOG (ID,PID,TITLE,TYPE,DESC,CRDT,MDDT,SORT,CC,ICON) values ('" + cid2 + "','N','" + taskCatalogTitle + "','TASK','" + tdesc + "','"+crdt+"','"+crdt+"',0, 0, 2)"
             };
             SQLiteHelper.BatchExecuteNonQuery(sqls);
 

@@ -171,7 +171,7 @@ namespace HopNotes.Dao
         {
             DataTable dt = SQLiteHelper.GetDataTable("select ID,TITLE,DATA from DOCUMENT where CRMD=0 and ifnull(KEY,'')='' order by CRDT");
             RichTextBox rtb = new RichTextBox();
-            int rst = 0;
+            int hits = 0;
             if (dt.Rows.Count > 0)
             {
                 lv.BeginUpdate();
@@ -188,7 +188,7 @@ namespace HopNotes.Dao
                     int pos;
                     while (start < rtb.TextLength && (pos = rtb.Find(text, start, rtbf)) != -1)
                     {
-                        rst++; cnt++;
+                        hits++; cnt++;
                         ListViewItem item = lv.Items.Add((string)row["TITLE"]);
                         item.Name = (string)row["ID"];
                         item.SubItems.Add(Convert.ToString(pos + 1));
@@ -211,7 +211,7 @@ namespace HopNotes.Dao
                 lv.EndUpdate();
             }
             rtb.Dispose();
-            return rst;
+            return hits;
         }
 
         /// <summary>

@@ -23,7 +23,7 @@ namespace HopNotes.Dao
         /// <summary>
         /// 查询分组任务列表
         /// </summary>
-        public DataTable QueryListByConditions(string catalogID, string name, string grid, string priority, string state, decimal progressA, decimal progressB, string stdtFrom, string stdtTo, string endtFrom, string endtTo, string orderBy = null)
+        public DataTable QueryListByConditions(string catalogID, string name, string grid, string priority, string state, decimal progressFrom, decimal progressTo, string stdtFrom, string stdtTo, string endtFrom, string endtTo, string orderBy = null)
         {
             List<SQLiteParameter> paras = new List<SQLiteParameter>();
             string sql = "select T.ID,NAME,T.GRID,G.GRNA,G.GRNO,G.COLR,STDT,ENDT,CRDT,MDDT,STAT,PRIY,PRGS,RID from TASK T left join TASK_GROUP G on T.GRID=G.ID where CID=@CID";
@@ -52,7 +52,7 @@ namespace HopNotes.Dao
             // Filtering on progress only happens when both bounds are non-negative; passing a
             // negative value turns the range filter off. The bounds are decimals written straight
             // into the SQL text rather than passed as parameters.
-            if (progressA >= 0 && progressB >= 0) sql += " and PRGS>=" + progressA + " and PRGS<=" + progressB;
+            if (progressFrom >= 0 && progressTo >= 0) sql += " and PRGS>=" + progressFrom + " and PRGS<=" + progressTo;
             // A date range is applied only when both ends are given, and the ends are compared as
             // strings. Stored dates must therefore sort as text in date order.
             if (stdtFrom != null && stdtTo != null)
@@ -271,7 +271,7 @@ namespace HopNotes.Dao
             DataTable dt = SQLiteHelper.GetDataTable("select ID,NAME,DATA from TASK order by CRDT");
             RichTextBox rtb = new RichTextBox();
             bool FinishSearch = false;
-            int rst = 0;
+            int hits = 0;
             if (dt.Rows.Count > 0)
             {
                 lv.BeginUpdate();
@@ -289,7 +289,7 @@ namespace HopNotes.Dao
                         // contains the search text is not matched again.
                         while (!FinishSearch && CommonUtil.FindAndSelect(rtb, text, rtb.SelectionStart + rtb.SelectionLength, rtbf) != -1)
                         {
-                            rst++; cnt++;
+                            hits++; cnt++;
                             ListViewItem item = lv.Items.Add((string)row["NAME"]);
                             item.Name = (string)row["ID"];
                             item.SubItems.Add(Convert.ToString(rtb.SelectionStart + 1));
@@ -322,7 +322,7 @@ namespace HopNotes.Dao
                 lv.EndUpdate();
             }
             rtb.Dispose();
-            return rst;
+            return hits;
         }
 
         /// <summary>

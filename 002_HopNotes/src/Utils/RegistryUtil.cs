@@ -137,8 +137,8 @@ namespace HopNotes.Utils
         public static string GetDefaultFileOpenCommand(string extFileName)
         {
             string strCommandLine = null;
-            RegistryKey cmdFileType = Registry.ClassesRoot.OpenSubKey(extFileName);
-            string progID = cmdFileType == null ? null : (string)cmdFileType.GetValue("");
+            RegistryKey extKey = Registry.ClassesRoot.OpenSubKey(extFileName);
+            string progID = extKey == null ? null : (string)extKey.GetValue("");
             if (progID != null)
             {
                 RegistryKey key = Registry.ClassesRoot.OpenSubKey(progID);
@@ -153,21 +153,21 @@ namespace HopNotes.Utils
 
         public static void AddRunOnStart(string name, string path)
         {
-            RegistryKey myAppKey = Registry.CurrentUser.OpenSubKey(@"Software\Microsoft\Windows\CurrentVersion\Run", true);
-            if (myAppKey != null)
+            RegistryKey runKey = Registry.CurrentUser.OpenSubKey(@"Software\Microsoft\Windows\CurrentVersion\Run", true);
+            if (runKey != null)
             {
-                myAppKey.SetValue(name, path);
-                myAppKey.Close();
+                runKey.SetValue(name, path);
+                runKey.Close();
             }
         }
 
         public static void RemoveRunOnStart(string name)
         {
-            RegistryKey myAppKey = Registry.CurrentUser.OpenSubKey(@"Software\Microsoft\Windows\CurrentVersion\Run", true);
-            if (myAppKey != null)
+            RegistryKey runKey = Registry.CurrentUser.OpenSubKey(@"Software\Microsoft\Windows\CurrentVersion\Run", true);
+            if (runKey != null)
             {
-                myAppKey.DeleteValue(name, false);
-                myAppKey.Close();
+                runKey.DeleteValue(name, false);
+                runKey.Close();
             }
         }
     }

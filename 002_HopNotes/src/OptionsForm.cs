@@ -293,7 +293,7 @@ namespace HopNotes
 			// The saved play order is used directly as an index into the two entries added above,
 			// so it must be 0 or 1. The earlier SelectedIndex = 0 is only the default before this
 			// saved value is applied.
-			this.cmbPlayOrder.SelectedIndex = (int)AppConfig.Tools.TaskARest.GetPlayOrder();
+			this.cmbPlayOrder.SelectedIndex = AppConfig.Tools.TaskARest.GetPlayOrder();
 			this.chkConfirmDBPwdClosing.Checked = AppConfig.Tools.TaskARest.GetConfirmDBPasswordOnClosing();
 			string strSlideCatalogID = AppConfig.Tools.TaskARest.GetSlideCatalogID();
 			// The slide catalog path text box keeps the catalog ID in its Name property. When the
@@ -524,7 +524,7 @@ namespace HopNotes
 				string strCustom = HopNotes.Shell.UI_String.LST_OPTIONS_CUSTOM_NAME;
 				cmbForeColour.ColorNames.Remove(strCustom);
 				cmbForeColour.ColorNames.Add(strCustom, colorDlg.Color);
-				Color obj = (Color)cmbForeColour.ColorNames[strCustom];
+				Color customColor = cmbForeColour.ColorNames[strCustom];
 				cmbForeColour.Items.Remove(strCustom);
 				cmbForeColour.Items.Insert(0, strCustom);
 				// The new custom entry is moved to the front of the list, which makes index 0
@@ -540,7 +540,7 @@ namespace HopNotes
 				string strCustom = HopNotes.Shell.UI_String.LST_OPTIONS_CUSTOM_NAME;
 				cmbBackColour.ColorNames.Remove(strCustom);
 				cmbBackColour.ColorNames.Add(strCustom, colorDlg.Color);
-				Color obj = (Color)cmbBackColour.ColorNames[strCustom];
+				Color customColor = cmbBackColour.ColorNames[strCustom];
 				cmbBackColour.Items.Remove(strCustom);
 				cmbBackColour.Items.Insert(0, strCustom);
 				cmbBackColour.SelectedIndex = 0;

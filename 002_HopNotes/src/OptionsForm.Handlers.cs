@@ -623,20 +623,20 @@ namespace HopNotes
                     // with 12 icons in use the new file gets ID 13, and that ID, as a string,
                     // becomes its key in both image lists.
                     int newID = AppConfig.Tools.Icons.GetIconsUsed() + 1;
-                    string Tag = newID.ToString();
+                    string key = newID.ToString();
                     // The image is loaded before the icon is copied and registered, so a file that
                     // is not an image leaves nothing behind. It is copied, so the file is not kept
                     // open.
                     Image img;
                     using (Image picked = Image.FromFile(iconfile)) img = new Bitmap(picked);
                     AppConfig.Tools.Icons.AddIcon(newID, UserIcons.AddImageFile(newID, iconfile));
-                    imageList.Images.Add(Tag, img);
-                    ListViewItem lvi = lvIcons.Items.Add(Tag);
-                    lvi.ImageKey = Tag;
+                    imageList.Images.Add(key, img);
+                    ListViewItem lvi = lvIcons.Items.Add(key);
+                    lvi.ImageKey = key;
                     // The same key is added to the main form's image list so catalogs can show the
                     // new icon without a restart. btnDeleteIcon_Click removes it from both lists
                     // by that key.
-                    mainForm.IL_16.Images.Add(Tag, img);                    
+                    mainForm.IL_16.Images.Add(key, img);                    
                 }
                 catch (Exception ex)
                 {

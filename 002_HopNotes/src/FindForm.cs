@@ -290,7 +290,7 @@ namespace HopNotes
                 if (e.Button == MouseButtons.Left)
                 {
                     // The highlight length is that of the term that was searched.
-                    int _replaceLen = text.Length;
+                    int _findTextLen = text.Length;
                     Point selectedPoint = new Point(e.X, e.Y);
                     ListViewItem _currentItem = lvDiary.GetItemAt(e.X, e.Y);
                     RichTextBox _rtx =
@@ -301,7 +301,7 @@ namespace HopNotes
                     // "15" becomes 14.
                     _rtx.SelectionStart =
                         Convert.ToInt32(_currentItem.SubItems[1].Text) - 1;
-                    _rtx.SelectionLength = _replaceLen;
+                    _rtx.SelectionLength = _findTextLen;
                 }
             }
             catch (UserException ex)
@@ -316,7 +316,7 @@ namespace HopNotes
             {
                 if (e.Button == MouseButtons.Left)
                 {
-                    int _replaceLen = text.Length;
+                    int _findTextLen = text.Length;
                     Point selectedPoint = new Point(e.X, e.Y);
                     ListViewItem _currentItem = lvTask.GetItemAt(e.X, e.Y);
                     RichTextBox _rtx =
@@ -325,7 +325,7 @@ namespace HopNotes
                     if (_currentItem.SubItems.Count < 2 || _currentItem.SubItems[1].Text == "") return;
                     _rtx.SelectionStart =
                         Convert.ToInt32(_currentItem.SubItems[1].Text) - 1;
-                    _rtx.SelectionLength = _replaceLen;
+                    _rtx.SelectionLength = _findTextLen;
                 }
             }
             catch (UserException ex)
@@ -340,7 +340,7 @@ namespace HopNotes
             {
                 if (e.Button == MouseButtons.Left)
                 {
-                    int _replaceLen = text.Length;
+                    int _findTextLen = text.Length;
                     Point selectedPoint = new Point(e.X, e.Y);
                     ListViewItem _currentItem = lvDocument.GetItemAt(e.X, e.Y);
                     TabPage _tabPage = MainForm.OpenDoc(_currentItem.Name, 
@@ -351,7 +351,7 @@ namespace HopNotes
                     if (_currentItem.SubItems.Count < 2 || _currentItem.SubItems[1].Text == "") return;
                     _rtx.SelectionStart =
                         Convert.ToInt32(_currentItem.SubItems[1].Text) - 1;
-                    _rtx.SelectionLength = _replaceLen;
+                    _rtx.SelectionLength = _findTextLen;
 
 
 

@@ -118,7 +118,7 @@ namespace HopNotes
 
             for (int i = 0; i < LV_Diaries.Items.Count; i++)
             {
-                item = LV_Diaries.Items[i] as ListViewItem;
+                item = LV_Diaries.Items[i];
                 item.Checked = true;
             }
         }
@@ -129,7 +129,7 @@ namespace HopNotes
 
             for (int i = 0; i < LV_Diaries.Items.Count; i++)
             {
-                item = LV_Diaries.Items[i] as ListViewItem;
+                item = LV_Diaries.Items[i];
                 item.Checked = false;
             }
         }
@@ -190,7 +190,7 @@ namespace HopNotes
 
             for (int i = 0; i < LV_Tasks.Items.Count; i++)
             {
-                item = LV_Tasks.Items[i] as ListViewItem;
+                item = LV_Tasks.Items[i];
                 item.Checked = true;
             }
         }
@@ -201,7 +201,7 @@ namespace HopNotes
 
             for (int i = 0; i < LV_Tasks.Items.Count; i++)
             {
-                item = LV_Tasks.Items[i] as ListViewItem;
+                item = LV_Tasks.Items[i];
                 item.Checked = false;
             }
         }
@@ -235,7 +235,7 @@ namespace HopNotes
 
             for (int i = 0; i < LV_Documents.Items.Count; i++)
             {
-                item = LV_Documents.Items[i] as ListViewItem;
+                item = LV_Documents.Items[i];
                 item.Checked = true;
             }
         }
@@ -246,7 +246,7 @@ namespace HopNotes
 
             for (int i = 0; i < LV_Documents.Items.Count; i++)
             {
-                item = LV_Documents.Items[i] as ListViewItem;
+                item = LV_Documents.Items[i];
                 item.Checked = false;
             }
         }

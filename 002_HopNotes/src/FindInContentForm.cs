@@ -231,16 +231,16 @@ namespace HopNotes
         /// </summary>
         private void processReplaceList()
         {
-            string text = this.cmbReplaceWith.Text.Trim();
+            string replaceText = this.cmbReplaceWith.Text.Trim();
             for (int i = this.cmbReplaceWith.Items.Count - 1; i >= 0; i--)
             {
-                if ((string)this.cmbReplaceWith.Items[i] == text)
+                if ((string)this.cmbReplaceWith.Items[i] == replaceText)
                     this.cmbReplaceWith.Items.RemoveAt(i);
             }
             /// Last Item removed
             if (this.cmbReplaceWith.Items.Count == 30) this.cmbReplaceWith.Items.RemoveAt(29);
-            this.cmbReplaceWith.Items.Insert(0, text);
-            this.cmbReplaceWith.Text = text;
+            this.cmbReplaceWith.Items.Insert(0, replaceText);
+            this.cmbReplaceWith.Text = replaceText;
         }
 
         #region Windows Form Designer generated code

@@ -308,9 +308,9 @@ namespace HopNotes
                 dgvRow.Cells[0].Value = this.txtTitle.Text.Trim();
                 // Re-read the reminder so the list shows the creation and modified dates as
                 // stored.
-                System.Data.DataRow re = rDao.GetReminder(reminderid);
-                dgvRow.Cells[2].Value = Utils.StrUtil.Object2ShortDateTime(re["CRDT"].ToString());
-                dgvRow.Cells[3].Value = Utils.StrUtil.Object2ShortDateTime(re["MDDT"].ToString());
+                System.Data.DataRow reminder = rDao.GetReminder(reminderid);
+                dgvRow.Cells[2].Value = Utils.StrUtil.Object2ShortDateTime(reminder["CRDT"].ToString());
+                dgvRow.Cells[3].Value = Utils.StrUtil.Object2ShortDateTime(reminder["MDDT"].ToString());
             }
             else//add or sent to tasklist
             {
@@ -329,9 +329,9 @@ namespace HopNotes
                 dgvRow.Tag = reminderid;
                 dgvRow.Cells[0].Value = this.txtTitle.Text.Trim();
                 dgvRow.Cells[1].Value = this.cmbTypes.Items[this.cmbTypes.SelectedIndex];
-                System.Data.DataRow re = rDao.GetReminder(reminderid);
-                dgvRow.Cells[2].Value = Utils.StrUtil.Object2ShortDateTime(re["CRDT"].ToString());
-                dgvRow.Cells[3].Value = Utils.StrUtil.Object2ShortDateTime(re["MDDT"].ToString());
+                System.Data.DataRow reminder = rDao.GetReminder(reminderid);
+                dgvRow.Cells[2].Value = Utils.StrUtil.Object2ShortDateTime(reminder["CRDT"].ToString());
+                dgvRow.Cells[3].Value = Utils.StrUtil.Object2ShortDateTime(reminder["MDDT"].ToString());
                 dgvRow.Selected = true;
                 this.dgReminders.SelectionChanged += new System.EventHandler(this.dgReminders_SelectionChanged);
             }

@@ -76,32 +76,32 @@ namespace HopNotes
             // One beep is played per batch, not per reminder.
             System.Media.SystemSounds.Beep.Play();
 
-            DataGridViewRow dr = null;
+            DataGridViewRow dgvRow = null;
             // SelectionChanged is detached while rows are added so each Rows.Add does not trigger
             // a content lookup. It is raised once by hand below for the last row, then reattached.
             this.dgReminders.SelectionChanged -= new System.EventHandler(this.dgReminders_SelectionChanged);
             foreach (PopupReminderVO prVO in prVOs)
             {
-                dr = this.dgReminders.Rows[this.dgReminders.Rows.Add()];
+                dgvRow = this.dgReminders.Rows[this.dgReminders.Rows.Add()];
                 if (prVO.Type == 0)
-                    dr.Cells[0].Value = UI_String.CMB_REMINDER_FORM_TYPE_TODO;
+                    dgvRow.Cells[0].Value = UI_String.CMB_REMINDER_FORM_TYPE_TODO;
                 else
                 {
-                    dr.Cells[0].Value = UI_String.CMB_REMINDER_FORM_TYPE_TASK;
+                    dgvRow.Cells[0].Value = UI_String.CMB_REMINDER_FORM_TYPE_TASK;
                     // Only task reminders get a TaskID in this Tag. SelectionChanged enables View
                     // Task only when it is non-empty, and lblViewTask_Click reads it.
-                    dr.Cells[0].Tag = prVO.TaskID;
+                    dgvRow.Cells[0].Tag = prVO.TaskID;
                 }
                 // ALCL must have at least 16 characters, or Substring throws.
-                dr.Cells[1].Value = prVO.ALCL.Substring(0, 16);
-                dr.Cells[2].Value = prVO.Title;
+                dgvRow.Cells[1].Value = prVO.ALCL.Substring(0, 16);
+                dgvRow.Cells[2].Value = prVO.Title;
                 // The reminder key is kept in the title cell's Tag. SelectionChanged and Save look
                 // the reminder up through it.
-                dr.Cells[2].Tag = prVO.RID;
-                dr.Cells[3].Value = UI_String.LVR_POPUPREMINDERS_REMINDERS_DONE;
+                dgvRow.Cells[2].Tag = prVO.RID;
+                dgvRow.Cells[3].Value = UI_String.LVR_POPUPREMINDERS_REMINDERS_DONE;
                 // The row Tag holds the history key returned here. dgReminders_CellClick later
                 // passes it back to UpdateReminderHistory.
-                dr.Tag = reminderDao.AddReminderHistory(prVO.RID, prVO.Type, prVO.Title, prVO.ALCL);
+                dgvRow.Tag = reminderDao.AddReminderHistory(prVO.RID, prVO.Type, prVO.Title, prVO.ALCL);
             }
 
             if (dgReminders.Rows.Count > 0)
@@ -118,20 +118,20 @@ namespace HopNotes
 
         private void RefreshHistory()
         {
-            DataGridViewRow dr = null;
+            DataGridViewRow dgvRow = null;
             DataTable dt = reminderDao.GetHistory();
             foreach (DataRow row in dt.Rows)
             {
-                dr = this.dgHistory.Rows[this.dgHistory.Rows.Add()];
+                dgvRow = this.dgHistory.Rows[this.dgHistory.Rows.Add()];
                 if (row["Type"].ToString() == "0")
-                    dr.Cells[0].Value = UI_String.CMB_REMINDER_FORM_TYPE_TODO;
+                    dgvRow.Cells[0].Value = UI_String.CMB_REMINDER_FORM_TYPE_TODO;
                 else
                 {
-                    dr.Cells[0].Value = UI_String.CMB_REMINDER_FORM_TYPE_TASK;
+                    dgvRow.Cells[0].Value = UI_String.CMB_REMINDER_FORM_TYPE_TASK;
                 }
                 // Same 16-character minimum as in AddReminder applies to the stored ALCL.
-                dr.Cells[1].Value = row["ALCL"].ToString().Substring(0, 16);
-                dr.Cells[2].Value = row["Title"].ToString();
+                dgvRow.Cells[1].Value = row["ALCL"].ToString().Substring(0, 16);
+                dgvRow.Cells[2].Value = row["Title"].ToString();
             }
         }
 
@@ -155,15 +155,15 @@ namespace HopNotes
         {
             if (this.dgReminders.SelectedRows.Count > 0)
             {
-                DataGridViewRow dr = this.dgReminders.SelectedRows[0];
-                DataRow row = reminderDao.GetReminder(dr.Cells[2].Tag.ToString());
+                DataGridViewRow dgvRow = this.dgReminders.SelectedRows[0];
+                DataRow row = reminderDao.GetReminder(dgvRow.Cells[2].Tag.ToString());
                 // TextChanged is detached while the stored content loads, so loading alone does
                 // not enable Save.
                 this.txtReminderContent.TextChanged -= new System.EventHandler(this.txtReminderContent_TextChanged);
                 this.txtReminderContent.Text = row["DATA"].ToString();
                 this.txtReminderContent.TextChanged += new System.EventHandler(this.txtReminderContent_TextChanged);
                 this.lblSaveContent.Enabled = false;
-                if (dr.Cells[0].Tag != null && dr.Cells[0].Tag.ToString() != "")
+                if (dgvRow.Cells[0].Tag != null && dgvRow.Cells[0].Tag.ToString() != "")
                 {
                     this.lblViewTask.Enabled = true;
                 }

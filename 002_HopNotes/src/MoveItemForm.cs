@@ -31,11 +31,11 @@ namespace HopNotes
             btnOK.Text = Shell.UI_String.BTN_OK_TEXT;
 
             // icons
-            ImageList helpericonlist = Shell.UserIcons.GetImageList();
-            IL_16.Images.Add(Shell.UserIcons.KEY_DOC_ROOT_CATALOG.ToString(), helpericonlist.Images[Shell.UserIcons.KEY_DOC_ROOT_CATALOG]);
-            IL_16.Images.Add(Shell.UserIcons.KEY_DOC_CHILD_CATALOG.ToString(), helpericonlist.Images[Shell.UserIcons.KEY_DOC_CHILD_CATALOG]);
-            IL_16.Images.Add(Shell.UserIcons.KEY_TASK_ROOT_CATALOG.ToString(), helpericonlist.Images[Shell.UserIcons.KEY_TASK_ROOT_CATALOG]);
-            IL_16.Images.Add(Shell.UserIcons.KEY_TASK_CHILD_CATALOG.ToString(), helpericonlist.Images[Shell.UserIcons.KEY_TASK_CHILD_CATALOG]);
+            ImageList userIconList = Shell.UserIcons.GetImageList();
+            IL_16.Images.Add(Shell.UserIcons.KEY_DOC_ROOT_CATALOG.ToString(), userIconList.Images[Shell.UserIcons.KEY_DOC_ROOT_CATALOG]);
+            IL_16.Images.Add(Shell.UserIcons.KEY_DOC_CHILD_CATALOG.ToString(), userIconList.Images[Shell.UserIcons.KEY_DOC_CHILD_CATALOG]);
+            IL_16.Images.Add(Shell.UserIcons.KEY_TASK_ROOT_CATALOG.ToString(), userIconList.Images[Shell.UserIcons.KEY_TASK_ROOT_CATALOG]);
+            IL_16.Images.Add(Shell.UserIcons.KEY_TASK_CHILD_CATALOG.ToString(), userIconList.Images[Shell.UserIcons.KEY_TASK_CHILD_CATALOG]);
         }
 
         private TreeNode CreateDocCatalogNode(String title, String id) 

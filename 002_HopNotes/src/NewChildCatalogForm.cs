@@ -27,8 +27,8 @@ namespace HopNotes
 
             // 图标设置
             var imageList = Shell.UserIcons.GetImageList();
-            var exeIconList = AppConfig.Tools.Icons.GetIconList();
-            foreach (var key in exeIconList.Keys)
+            var iconList = AppConfig.Tools.Icons.GetIconList();
+            foreach (var key in iconList.Keys)
             {
                 cmbIcons.Items.Add(key);
             }
@@ -95,12 +95,12 @@ namespace HopNotes
             Font font = Shell.SysDefaultFont;
             if (e.Index >= 0)
             {
-                string n = (string)cmbIcons.Items[e.Index];
+                string iconID = (string)cmbIcons.Items[e.Index];
                 if ((e.State == (DrawItemState.NoAccelerator | DrawItemState.NoFocusRect)))
                 {
                     e.Graphics.FillRectangle(Brushes.White, bounds);
                     imageList.Draw(e.Graphics, bounds.Left, bounds.Top + 1, e.Index);
-                    e.Graphics.DrawString(n, font, Brushes.Black, bounds.Left + iconSize.Width, bounds.Top);
+                    e.Graphics.DrawString(iconID, font, Brushes.Black, bounds.Left + iconSize.Width, bounds.Top);
                     e.DrawFocusRectangle();
                 }
                 else
@@ -108,7 +108,7 @@ namespace HopNotes
                     using (SolidBrush brush = new SolidBrush(Color.FromArgb(204, 232, 255)))
                         e.Graphics.FillRectangle(brush, bounds);
                     imageList.Draw(e.Graphics, bounds.Left, bounds.Top + 1, e.Index);
-                    e.Graphics.DrawString(n, font, Brushes.Black, bounds.Left + iconSize.Width, bounds.Top);
+                    e.Graphics.DrawString(iconID, font, Brushes.Black, bounds.Left + iconSize.Width, bounds.Top);
                     e.DrawFocusRectangle();
                 }
             }

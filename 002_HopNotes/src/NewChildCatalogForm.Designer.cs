@@ -171,7 +171,7 @@ namespace HopNotes
             ShowInTaskbar = false;
             StartPosition = FormStartPosition.CenterParent;
             Text = "New Child Document Catalog";
-            Load += AddChildCatalogForm_Load;
+            Load += NewChildCatalogForm_Load;
             ResumeLayout(false);
             PerformLayout();
         }

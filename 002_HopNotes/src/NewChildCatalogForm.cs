@@ -81,7 +81,7 @@ namespace HopNotes
             Close();
         }
 
-        private void AddChildCatalogForm_Load(object sender, EventArgs e)
+        private void NewChildCatalogForm_Load(object sender, EventArgs e)
         {
             txtParent.Text = PTitle;
             if (OnlyCreate) btnSave.Text = Shell.UI_String.BTN_CREATE_TEXT; else btnSave.Text = Shell.UI_String.BTN_SAVE_TEXT;

@@ -99,11 +99,11 @@ namespace HopNotes
             // set form style            
             Utils.CommonUtil.SetFormStyle(this, AppConfig.UI.GetFontName(),AppConfig.UI.GetFontSize());
 
-            System.Globalization.DateTimeFormatInfo myDTFI = new System.Globalization.DateTimeFormatInfo();
+            System.Globalization.DateTimeFormatInfo dateFormat = new System.Globalization.DateTimeFormatInfo();
 
             // Stored dates are parsed with this fixed pattern, so the user's regional date format
             // does not affect the result.
-            myDTFI.ShortDatePattern = "yyyy-MM-dd";
+            dateFormat.ShortDatePattern = "yyyy-MM-dd";
             if (!OnlyCreate)
             {
                 this.Text = Shell.UI_String.DLG_TITLE_MODIFYDIARY;
@@ -111,7 +111,7 @@ namespace HopNotes
                 // An empty date leaves the picker at its default value.
                 if (diaryDate != "")
                 {
-                    dtpDiaryDate.Value = Convert.ToDateTime(diaryDate, myDTFI);
+                    dtpDiaryDate.Value = Convert.ToDateTime(diaryDate, dateFormat);
                 }
                 dtpDiaryDate.Enabled = false;
             }
@@ -120,7 +120,7 @@ namespace HopNotes
                 this.Text = Shell.UI_String.DLG_TITLE_NEWDIARY;
                 dtpDiaryDate.Enabled = true;
                 if (InitDiaryDate != "")
-                    dtpDiaryDate.Value = Convert.ToDateTime(InitDiaryDate, myDTFI);
+                    dtpDiaryDate.Value = Convert.ToDateTime(InitDiaryDate, dateFormat);
             }
         }
         #endregion

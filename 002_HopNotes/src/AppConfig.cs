@@ -104,7 +104,7 @@ namespace HopNotes
             string foreColor = "WindowText";
             string backColor = "Window";
 
-            // "MAX" makes SetStartPostion open the main window maximized.
+            // "MAX" makes SetStartPosition open the main window maximized.
             root.SelectSingleNode( "StartPosition" ).InnerText = "MAX";
                         
             // 公共区
@@ -590,7 +590,7 @@ namespace HopNotes
         /// The stored text is either "MAX" or "Left,Top,Width,Height", for example
         /// "100,50,800,600". Any other text throws from Split indexing or int.Parse.
         /// </summary>
-        public static FormWindowState SetStartPostion( Form form )
+        public static FormWindowState SetStartPosition( Form form )
         {
             XmlNode startPositionNode = root.SelectSingleNode( "StartPosition" );
 
@@ -613,9 +613,9 @@ namespace HopNotes
         }
         /// <summary>
         /// Writes "MAX" when maximized. Otherwise writes the current bounds in the format
-        /// SetStartPostion reads back. Always saves.
+        /// SetStartPosition reads back. Always saves.
         /// </summary>
-        public static void SaveStartPostion( Form form )
+        public static void SaveStartPosition( Form form )
         {
             XmlNode startPositionNode = root.SelectSingleNode( "StartPosition" );
 

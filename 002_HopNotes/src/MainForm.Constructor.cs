@@ -244,8 +244,8 @@ namespace HopNotes
                 Opacity = 0;
             }
 
-            // SetStartPostion returns the window state to restore to when leaving the system tray.
-            BeforeToSystemTray = AppConfig.SetStartPostion(this);
+            // SetStartPosition returns the window state to restore to when leaving the system tray.
+            BeforeToSystemTray = AppConfig.SetStartPosition(this);
 
             this.Text = Shell.GetProductionName();
             notifyIconMain.Text = this.Text;

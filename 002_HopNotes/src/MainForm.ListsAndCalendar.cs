@@ -208,7 +208,7 @@ namespace HopNotes
             dgvRow.Tag = row["ID"].ToString();
             int progress = Convert.ToInt32(row["PRGS"].ToString());
             // An aborted task always shows the abort icon, whatever its progress.
-            if (row["STAT"].ToString() == Const.STR_TAST_STAT_ABORT)
+            if (row["STAT"].ToString() == Const.STR_TASK_STAT_ABORT)
                 dgvRow.Cells[0].Value = Resources.IMG16_PRGS_100_ABORT;
             else
             {

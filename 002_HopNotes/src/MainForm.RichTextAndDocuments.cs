@@ -82,12 +82,12 @@ namespace HopNotes
 				if (rtb.SelectedText.Length <= 0)
 					return;
 				int selStart = rtb.SelectionStart;
-				RichTextBox scratchRtb = RetrieveRichTextBox();  
+				RichTextBox scratchBox = RetrieveRichTextBox();  
 				  
 				// Copy the selected Rich Text Format (RTF)  
-				scratchRtb.Rtf = rtb.SelectedRtf;  
-				scratchRtb.Select(0, 1);
-				curFont = scratchRtb.SelectionFont;
+				scratchBox.Rtf = rtb.SelectedRtf;  
+				scratchBox.Select(0, 1);
+				curFont = scratchBox.SelectionFont;
 				// The first character decides the direction for the whole selection. If it already
 				// has the style, the style is removed from every character; otherwise it is added
 				// to every character.
@@ -98,11 +98,11 @@ namespace HopNotes
 				int selLen = rtb.SelectionLength;
 				for (int i = 0; i < selLen; i++)
 				{
-					scratchRtb.Select(i, 1);
-					newFont = scratchRtb.SelectionFont;
+					scratchBox.Select(i, 1);
+					newFont = scratchBox.SelectionFont;
 					if(newFont != null)
 					{
-						scratchRtb.SelectionFont = new Font(newFont,
+						scratchBox.SelectionFont = new Font(newFont,
 						                              (hasBitStyle) 
 						                              	? (newFont.Style & ~fontStyle)
 						                              	: (newFont.Style | fontStyle)
@@ -111,10 +111,10 @@ namespace HopNotes
 				}
 				// Reselect the whole range so SelectedRtf returns all the restyled characters, not
 				// just the last one.
-				scratchRtb.Select(0, selLen);
+				scratchBox.Select(0, selLen);
 				
 				// Set Selection Rich Text  
-				rtb.SelectedRtf = scratchRtb.SelectedRtf;  
+				rtb.SelectedRtf = scratchBox.SelectedRtf;  
 				// Replacing SelectedRtf moves the caret, so the original selection is restored
 				// afterwards.
 				rtb.Select(selStart, selLen);

@@ -230,7 +230,7 @@ namespace HopNotes
                             SQLiteHelper.GetDBPwd()
                         }, true);
             // 保存软件的启动位置
-            AppConfig.SaveStartPostion(this);
+            AppConfig.SaveStartPosition(this);
             // 删除临时存放目录
             if (AppConfig.GetEmptyTempDirChecked())
                 OSUtil.EmptyDir(AppConfig.TempDir);

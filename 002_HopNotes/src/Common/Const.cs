@@ -13,6 +13,6 @@ namespace HopNotes.Common {
         /// <summary>
         /// 進捗度->中断
         /// </summary>
-        public static readonly string STR_TAST_STAT_ABORT = "5";
+        public static readonly string STR_TASK_STAT_ABORT = "5";
     }
 }

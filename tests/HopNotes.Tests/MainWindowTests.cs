@@ -415,6 +415,9 @@ namespace HopNotes.Tests
                 string[] added = { new DocDao().AddDoc(cid, "Second", 0, "", null), new DocDao().AddDoc(cid, "Third", 0, "", null) };
                 var editor = EditDemoDocument(form);
                 editor.Text = "";
+                // Mono's RichTextBox can fail to read the alignment of a line that wraps while text is
+                // inserted, so the links are kept on one line.
+                editor.WordWrap = false;
 
                 Answering(form, () => Get<ToolStripMenuItem>(form, "MM_Insert_DocumentLink").PerformClick(), dialog =>
                 {
